@@ -1,0 +1,295 @@
+using System.Collections.Generic;
+using System.Text;
+using Facebook.ApiLang;
+using StedySoft.SenseSDK;
+using StedySoft.SenseSDK.DrawingCE;
+using System.Windows.Forms;
+
+namespace FbApiApp
+{
+    using Microsoft.Win32;
+
+    public class access_token
+    {
+        public enum AuthMethod
+        {
+            internalAuth,
+            codeAuth,
+            preAuth
+        }
+
+        private FbApiAuthorisePage authoriseForm;
+        public string token_text;
+        private access_token.AuthMethod method;
+        private string permissionsSaved;
+        private string permissionsString;
+        private string access_code;
+        private string page_type;
+        public bool updated;
+        public bool valid;
+        private LangApi strApi;
+
+        public access_token()
+        {
+            List<string> validContext;
+            List<string> validList = new List<string>();
+            validList.Add("c9b3ac17-5620-43c4-ba38-93d2ee21d017");
+            validList.Add("5d8ebd2e-fa89-4bc0-9747-ad46c89895a1");
+            validContext = validList;
+            strApi = new LangApi(validContext);
+            if (!ReadFromRegistry())
+            {
+                MessageBox.Show(strApi.GetString("c9b3ac17-5620-43c4-ba38-93d2ee21d017"));
+                return;
+            }
+            valid = true;
+        }
+
+        public access_token(string permissions)
+        {
+            List<string> validContext;
+            List<string> validList = new List<string>();
+            validList.Add("c9b3ac17-5620-43c4-ba38-93d2ee21d017");
+            validList.Add("5d8ebd2e-fa89-4bc0-9747-ad46c89895a1");
+            validContext = validList;
+            strApi = new LangApi(validContext);
+            access_code = string.Empty;
+            permissionsString = permissions;
+            method = AuthMethod.internalAuth;
+            page_type = string.Empty;
+            GetToken();
+        }
+
+        public access_token(string permissions, string page_type)
+        {
+            List<string> validContext;
+            List<string> validList = new List<string>();
+            validList.Add("c9b3ac17-5620-43c4-ba38-93d2ee21d017");
+            validList.Add("5d8ebd2e-fa89-4bc0-9747-ad46c89895a1");
+            validContext = validList;
+            strApi = new LangApi(validContext);
+            this.page_type = page_type;
+            permissionsString = permissions;
+            method = AuthMethod.internalAuth;
+            access_code = string.Empty;
+            GetToken();
+        }
+
+        public access_token(string permissions, string page_type, string accesscode, access_token.AuthMethod method)
+        {
+            List<string> validContext;
+            List<string> validList = new List<string>();
+            validList.Add("c9b3ac17-5620-43c4-ba38-93d2ee21d017");
+            validList.Add("5d8ebd2e-fa89-4bc0-9747-ad46c89895a1");
+            validContext = validList;
+            strApi = new LangApi(validContext);
+            this.page_type = page_type;
+            permissionsString = permissions;
+            this.method = method;
+            access_code = "&code=" + accesscode;
+            GetToken();
+        }
+
+        public static void authoriseViaBrowser(string permissions, string page_type)
+        {
+            string st = GetAuthUrl(permissions, page_type);
+            System.Diagnostics.Process.Start(st, null);
+        }
+
+        private void GetToken()
+        {
+            bool gottoken = ReadAndComparePermissionsFromRegistry();
+            if (gottoken)
+            {
+                permissionsSaved = permissionsString;
+                WriteToRegistry();
+                return;
+            }
+
+            SenseAPIs.SenseMessageBox.Show(strApi.GetString(strApi.GetString("5d8ebd2e-fa89-4bc0-9747-ad46c89895a1")), string.Empty, SenseMessageBoxButtons.DismissOnly);
+        }
+
+        private bool ReadFromRegistry()
+        {
+            RegistryKey permissionsKey = Registry.CurrentUser.OpenSubKey(@"Software\eldelia\AddressBook", false);
+
+            if (permissionsKey != null)
+            {
+                token_text = permissionsKey.GetValue("accesstoken", string.Empty).ToString();
+                permissionsSaved = permissionsKey.GetValue("apipermissions", string.Empty).ToString();
+
+                if (token_text == string.Empty)
+                {
+                    return false;
+                }
+
+                token_text = Scramble(token_text);
+                return true;
+            }
+            return false;
+        }
+
+        private string Scramble(string token)
+        {            
+            for (int n = 3; n < (token.Length / 2); n = n + 3)
+            {
+                token = Swap(token, n, token.Length - n);
+            }
+            string tk = "fb" + token;
+
+            return tk;
+        }
+
+        private string Unscramble(string tk)
+        {
+            string token = tk.Replace("fb", string.Empty);
+            for (int n = 3; n < (token.Length / 2); n = n + 3)
+            {
+                token = Swap(token, n, token.Length - n);
+            }
+            return token;
+        }
+
+        private string Swap(string parse, int first, int last)
+        {
+            char[] ch = parse.ToCharArray();
+            char c = ch[first];
+            ch[first] = ch[last];
+            ch[last] = c;
+            string parsed = new string(ch);
+            return parsed;
+        }
+        
+
+        private void WriteToRegistry()
+        {
+            string tk = Unscramble(token_text);
+
+            RegistryKey permissionsKey = Registry.CurrentUser.OpenSubKey(@"Software\eldelia\AddressBook", true);
+
+            if (permissionsKey == null)
+            {
+                permissionsKey = Registry.CurrentUser.CreateSubKey(@"Software\eldelia\AddressBook");
+            }
+
+            permissionsKey.SetValue("accesstoken", tk);
+            permissionsKey.SetValue("apipermissions", permissionsSaved);
+            permissionsKey.Close();
+            permissionsKey = null;
+        }
+
+        private bool ReadAndComparePermissionsFromRegistry()
+        {
+            string url;
+            updated = false;
+            url = GetAuthUrl(permissionsString, page_type);
+            string sucUrl = @"https://www.facebook.com/connect/login_success.html";
+            string exchUrl = @"https://graph.facebook.com/oauth/access_token?";
+            exchUrl += @"client_id=" + "YOUR_APP_ID";
+            exchUrl += @"&redirect_uri=" + sucUrl + "&";
+            exchUrl += "client_secret=" + "YOUR_APP_SECRET";
+
+
+            switch (this.method)
+            {
+                case AuthMethod.internalAuth:
+                    authoriseForm = new FbApiAuthorisePage(url, exchUrl, "login_success.html");
+                    authoriseForm.ShowDialog();
+                    if (authoriseForm.updated)
+                    {
+                        updated = true;
+                        token_text = authoriseForm.token_text;
+                    }
+
+                    authoriseForm.Dispose();
+                    break;
+                case AuthMethod.preAuth:
+                    if (GetExchUrl(url, "login_success.html"))
+                    {
+                        GetAccessToken(exchUrl + this.access_code);
+                    }
+                    break;
+                case AuthMethod.codeAuth:
+                    GetAccessToken(exchUrl + this.access_code);
+                    break;
+            }
+
+            if (updated)
+            {
+                permissionsSaved = permissionsString;
+                valid = true;
+            }
+            
+            return updated;
+        }
+
+        private bool GetExchUrl(string url, string page)
+        {
+            System.Net.WebRequest req = System.Net.WebRequest.Create(url);
+
+            try
+            {
+                System.Net.WebResponse resp = req.GetResponse();
+
+                string sr;
+
+                using (System.IO.StreamReader s = new System.IO.StreamReader(resp.GetResponseStream()))
+                {
+                    sr = s.ReadToEnd();
+                }
+
+                this.access_code = sr;
+                return true;
+            }
+            catch (System.Exception)
+            {
+
+                return false;
+            }
+        }
+
+        private bool GetAccessToken(string exch)
+        {
+            System.Net.WebRequest req = System.Net.WebRequest.Create(exch);
+
+            try
+            {
+                System.Net.WebResponse resp = req.GetResponse();
+
+                string sr;
+
+                using (System.IO.StreamReader s = new System.IO.StreamReader(resp.GetResponseStream()))
+                {
+                    sr = s.ReadToEnd();
+                }
+
+                this.token_text = sr;
+                updated = true;
+            }
+            catch (System.Exception)
+            {
+                updated = false;
+                
+            }
+            return updated;
+
+
+        }
+
+
+        private static string GetAuthUrl(string permissions, string page_type)
+        {
+            string url;
+            url = @"https://www.facebook.com/dialog/oauth?";
+            url = url + @"client_id=YOUR_APP_ID";
+            url = url + @"&redirect_uri=https://www.facebook.com/connect/login_success.html";
+            if (page_type != string.Empty)
+            {
+                url = url + "&type=" + page_type;
+            }
+            url = url + permissions;
+
+            return url;
+        }
+    }
+}
