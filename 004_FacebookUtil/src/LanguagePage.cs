@@ -7,7 +7,7 @@ using StedySoft.SenseSDK.UX;
 using System.IO;
 using System.Xml;
 
-using Facebook.ApiApp;
+using FbApiApp;
 using Facebook.ApiLang;
 using System.Xml.Serialization;
 using Newtonsoft.Json;

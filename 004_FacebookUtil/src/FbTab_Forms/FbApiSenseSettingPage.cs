@@ -12,7 +12,7 @@ using Microsoft.WindowsCE.Forms;
 
 using FacebookUtil.Custom_Controls.AboutPanel;
 
-using Facebook.ApiApp;
+using FbApiApp;
 using System.Reflection;
 using Facebook.ApiLang;
 
@@ -1021,8 +1021,8 @@ namespace FacebookUtil.FbTab_Forms
 
 		private void populateFacebookApi()
 		{
-			comboAuthMethod.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_AUTH_METHOD_INTERNAL"), (object)FbApiApp.access_token.AuthMethod.Internal));
-			comboAuthMethod.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_AUTH_METHOD_CODE"), (object)FbApiApp.access_token.AuthMethod.AuthCode));
+			comboAuthMethod.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_AUTH_METHOD_INTERNAL"), (object)FbApiApp.access_token.AuthMethod.internalAuth));
+			comboAuthMethod.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_AUTH_METHOD_CODE"), (object)FbApiApp.access_token.AuthMethod.codeAuth));
 
 			comboAuthMethod.SelectedIndex = 0;
 			updateAuthMethod();
@@ -1576,12 +1576,12 @@ namespace FacebookUtil.FbTab_Forms
 			// Items are added as Internal then AuthCode in populateFacebookApi, and
 			// buttonAuth_Click uses the same cast.
 			FbApiApp.access_token.AuthMethod itemIndex = (FbApiApp.access_token.AuthMethod)comboAuthMethod.SelectedIndex;
-			if (itemIndex == FbApiApp.access_token.AuthMethod.Browser) {
+			if (itemIndex == FbApiApp.access_token.AuthMethod.preAuth) {
 				// Show Browser Auth
 				buttonPasteAccessCode.Visible = false;
 				textAuthAccessCode.Visible = false;
 				buttonAuthBrowser.Visible = true;
-			} else if (itemIndex == FbApiApp.access_token.AuthMethod.AuthCode) {
+			} else if (itemIndex == FbApiApp.access_token.AuthMethod.codeAuth) {
 				// Show Paste Code
 				buttonPasteAccessCode.Visible = true;
 				textAuthAccessCode.Visible = true;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -230,6 +231,134 @@ namespace FacebookUtil.Custom_Controls.OwnerDrawnList
             get {
                 return foreColor;
             }
+        }
+    }
+
+    /// <summary>
+    /// A list whose rows a derived class paints into OffScreen. The scroll bar shows when the rows
+    /// outgrow the control; the arrow keys and a tap move the selection.
+    /// </summary>
+    public class OwnerDrawnList : Control
+    {
+        private readonly ArrayList items = new ArrayList();
+        private readonly VScrollBar vScrollBar = new VScrollBar();
+        private Bitmap offScreen;
+        private int itemHeight = 20;
+        private int selectedIndex = -1;
+
+        public OwnerDrawnList()
+        {
+            vScrollBar.Dock = DockStyle.Right;
+            vScrollBar.Visible = false;
+            vScrollBar.ValueChanged += delegate { Invalidate(); };
+            Controls.Add(vScrollBar);
+        }
+
+        public ArrayList Items
+        {
+            get { return items; }
+        }
+
+        public int ItemHeight
+        {
+            get { return itemHeight; }
+            set { itemHeight = value; UpdateScrollBar(); }
+        }
+
+        public VScrollBar VScrollBar
+        {
+            get { return vScrollBar; }
+        }
+
+        /// <summary>
+        /// Rows that fit in the control from the scroll position, no more than the items left.
+        /// </summary>
+        public int DrawCount
+        {
+            get { return Math.Min(RowsThatFit, items.Count - vScrollBar.Value); }
+        }
+
+        private int RowsThatFit
+        {
+            get { return Math.Max(1, ClientSize.Height / itemHeight); }
+        }
+
+        public Bitmap OffScreen
+        {
+            get
+            {
+                if (offScreen == null || offScreen.Size != ClientSize)
+                {
+                    if (offScreen != null)
+                        offScreen.Dispose();
+                    offScreen = new Bitmap(Math.Max(1, ClientSize.Width), Math.Max(1, ClientSize.Height));
+                }
+                return offScreen;
+            }
+        }
+
+        public int SelectedIndex
+        {
+            get { return selectedIndex; }
+            set
+            {
+                selectedIndex = value;
+                EnsureVisible(value);
+            }
+        }
+
+        /// <summary>
+        /// Scrolls so that the row at index is on screen.
+        /// </summary>
+        public void EnsureVisible(int index)
+        {
+            UpdateScrollBar();
+            if (index < vScrollBar.Value)
+                vScrollBar.Value = Math.Max(0, index);
+            else if (index >= vScrollBar.Value + RowsThatFit)
+                vScrollBar.Value = Math.Min(vScrollBar.Maximum, index - RowsThatFit + 1);
+            Invalidate();
+        }
+
+        private void UpdateScrollBar()
+        {
+            int hidden = items.Count - RowsThatFit;
+            vScrollBar.Visible = hidden > 0;
+            vScrollBar.Minimum = 0;
+            vScrollBar.LargeChange = 1;
+            vScrollBar.Maximum = Math.Max(0, hidden);
+            if (vScrollBar.Value > vScrollBar.Maximum)
+                vScrollBar.Value = vScrollBar.Maximum;
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            UpdateScrollBar();
+            Invalidate();
+        }
+
+        protected override bool IsInputKey(Keys keyData)
+        {
+            return keyData == Keys.Up || keyData == Keys.Down || base.IsInputKey(keyData);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Down && selectedIndex < items.Count - 1)
+                SelectedIndex = selectedIndex + 1;
+            else if (e.KeyCode == Keys.Up && selectedIndex > 0)
+                SelectedIndex = selectedIndex - 1;
+            base.OnKeyDown(e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            Focus();
+            int index = vScrollBar.Value + e.Y / itemHeight;
+            if (index < items.Count)
+                SelectedIndex = index;
         }
     }
 }
