@@ -29,6 +29,7 @@ namespace MiviLio
 
             return true;
         }
+        [StructLayout(LayoutKind.Sequential)]
         public class ProcessInfo
         {
             public IntPtr hProcess;
@@ -47,34 +48,34 @@ namespace MiviLio
         }
         static void Start()
         {
-            String aa1 = @"windows\tmp";
-            String aa2 = @"windows\tmp\26948339_manila";
-            String aa3 = @"windows\26948339_manila";
-            String aa4 = @"windows\ManilaFull.xml";
+            String aa1 = @".\windows\tmp";
+            String aa2 = @".\windows\tmp\26948339_manila";
+            String aa3 = @".\windows\26948339_manila";
+            String aa4 = @".\windows\ManilaFull.xml";
 
-            String extra1 = @"windows\7ed8feb4_manila";
-            String extra2 = @"windows\115191c7_manila";
-            String extra3 = @"windows\3da9711b_manila";
-            String extra4 = @"windows\5f0ef87f_manila";
-            String extra5 = @"windows\6a6c19f5_manila";
-            String extra6 = @"windows\021adf6f_manila";
-            String extra7 = @"windows\5ac5302d_manila";
-            String extra8 = @"windows\0e4c1db1_manila";
-            String extra9 = @"windows\0d63788d_manila";
-            String extra10 = @"windows\2dfe148d_manila";
-            String extra11 = @"windows\19ed95eb_manila";
-            String extra12 = @"windows\2bc6fcfb_manila";
-            String extra13 = @"windows\46ef5322_manila";
-            String extra14 = @"windows\0c3a0700_manila";
-            String extra15 = @"windows\1a9fc010_manila";
-            String extra16 = @"windows\451f758d_manila";
-            String extra17 = @"windows\34c172fa_manila";
-            String extra18 = @"windows\636d7351_manila";
-            String extra19 = @"windows\29a4042b_manila";
-            String extra20 = @"windows\04ca8df7_manila";
-            String extra21 = @"windows\35F38534_manila";
-            String extra22 = @"windows\51b6f88a_manila";
-            String extra23 = @"windows\1a6d7b0d_manila";
+            String extra1 = @".\windows\7ed8feb4_manila";
+            String extra2 = @".\windows\115191c7_manila";
+            String extra3 = @".\windows\3da9711b_manila";
+            String extra4 = @".\windows\5f0ef87f_manila";
+            String extra5 = @".\windows\6a6c19f5_manila";
+            String extra6 = @".\windows\021adf6f_manila";
+            String extra7 = @".\windows\5ac5302d_manila";
+            String extra8 = @".\windows\0e4c1db1_manila";
+            String extra9 = @".\windows\0d63788d_manila";
+            String extra10 = @".\windows\2dfe148d_manila";
+            String extra11 = @".\windows\19ed95eb_manila";
+            String extra12 = @".\windows\2bc6fcfb_manila";
+            String extra13 = @".\windows\46ef5322_manila";
+            String extra14 = @".\windows\0c3a0700_manila";
+            String extra15 = @".\windows\1a9fc010_manila";
+            String extra16 = @".\windows\451f758d_manila";
+            String extra17 = @".\windows\34c172fa_manila";
+            String extra18 = @".\windows\636d7351_manila";
+            String extra19 = @".\windows\29a4042b_manila";
+            String extra20 = @".\windows\04ca8df7_manila";
+            String extra21 = @".\windows\35F38534_manila";
+            String extra22 = @".\windows\51b6f88a_manila";
+            String extra23 = @".\windows\1a6d7b0d_manila";
 
             try
             {
@@ -373,7 +374,7 @@ namespace MiviLio
                             RegistryKey rkApp = Registry.LocalMachine.OpenSubKey("Software" + @"\HTC\Manila", true);
                             rkApp.DeleteSubKeyTree("Configuration");
 
-                            String manila = @"windows\Manila.exe";
+                            String manila = @".\windows\Manila.exe";
                             if (File.Exists(manila))
                             {
                                 ProcessInfo manilaInfo = new ProcessInfo();
@@ -386,7 +387,7 @@ namespace MiviLio
                         }        
                         try
                         {
-                            String manila = @"windows\Manila.exe";
+                            String manila = @".\windows\Manila.exe";
                             if (File.Exists(manila))
                             {
                                 ProcessInfo manilaInfo = new ProcessInfo();

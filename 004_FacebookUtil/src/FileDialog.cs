@@ -187,9 +187,8 @@ namespace FacebookUtil
             get
             {
                 string retVal;
-                // Returns the directory of the running assembly's CodeBase, with a trailing
-                // backslash.
-                FileInfo fi = new FileInfo(Assembly.GetExecutingAssembly().GetName().CodeBase);
+                // Returns the directory of the running assembly, with a trailing backslash.
+                FileInfo fi = new FileInfo(Assembly.GetExecutingAssembly().Location.Replace('/', '\\'));
                 retVal = fi.DirectoryName;
                 if (!retVal.EndsWith("\\"))
                     retVal += "\\";

@@ -24,6 +24,10 @@ namespace FacebookUtil
             {
                 argument = new string[2];
                 argument[0] = "Setting";
+#if DEBUG
+                // A debug build lets the debug page pick the mode and its argument.
+                new DebugPage().ShowDialog();
+#endif
             }
             else
             {
@@ -75,32 +79,32 @@ namespace FacebookUtil
                 // inside the page itself.
                 try
                 {
-                    new FacebookUtil.FbTab_Forms.FbApiContactPage(argument[1]);
+                    new FacebookUtil.FbTab_Forms.FbApiContactPage(argument[1]).ShowDialog();
                 }
                 catch
                 {
-                    new FacebookUtil.FbTab_Forms.FbApiContactPage("me");
+                    new FacebookUtil.FbTab_Forms.FbApiContactPage("me").ShowDialog();
                 }
             }
 
             else if (string.Equals(argument[0], "GraphApi"))
             {
-                new FacebookGraphApi();
+                new FacebookGraphApi().ShowDialog();
             }
 
             else if (string.Equals(argument[0], "Lang"))
             {
-                new LanguagePage();
+                new LanguagePage().ShowDialog();
             }
 
             else if (string.Equals(argument[0], "OldSetting"))
             {
-                new FacebookUtil.FbTab_Forms.SettingsPage(false);
+                new FacebookUtil.FbTab_Forms.SettingsPage(false).ShowDialog();
             }
 
             else if (string.Equals(argument[0], "OldStatus"))
             {
-                new FacebookUtil.FbTab_Forms.FbApiStatusPage();
+                new FacebookUtil.FbTab_Forms.FbApiStatusPage().ShowDialog();
             }
         }
     }

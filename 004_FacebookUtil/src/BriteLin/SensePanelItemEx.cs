@@ -4,6 +4,7 @@ using System.Drawing;
 using StedySoft.SenseSDK;
 using StedySoft.SenseSDK.DrawingCE;
 using System.Reflection;
+using System.IO;
 
 namespace BriteLin
 {
@@ -24,23 +25,22 @@ namespace BriteLin
         private bool _selectedWithCheckbox;
 
         /// <summary>
-        /// Resource folder is everything in the executing assembly's CodeBase before the last
-        /// backslash, plus "\Resources\".
+        /// Resource folder is the executing assembly's folder plus "Resources".
         /// </summary>
         private string path_resources_root =
-            (Assembly.GetExecutingAssembly().GetName().CodeBase.Substring(0, Assembly.GetExecutingAssembly().GetName().CodeBase.LastIndexOf("\\"))) + @"\Resources\";
+            Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Resources");
 
         /// <summary>
         /// VGA or QVGA image is chosen once, at construction, from the screen resolution at that
         /// time.
         /// </summary>
         private string path_selected_image =
-            (Assembly.GetExecutingAssembly().GetName().CodeBase.Substring(0, Assembly.GetExecutingAssembly().GetName().CodeBase.LastIndexOf("\\")))
-            + @"\Resources\" + (Resolution.ScreenIsVGA ? "vga_item_selected.png" : "qvga_item_selected.png");
+            Path.Combine(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Resources"),
+            Resolution.ScreenIsVGA ? "vga_item_selected.png" : "qvga_item_selected.png");
 
         private string path_checkbox_selected_image =
-            (Assembly.GetExecutingAssembly().GetName().CodeBase.Substring(0, Assembly.GetExecutingAssembly().GetName().CodeBase.LastIndexOf("\\")))
-            + @"\Resources\" + (Resolution.ScreenIsVGA ? "vga_item_checkbox_selected.png" : "qvga_item_checkbox_selected.png");
+            Path.Combine(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Resources"),
+            Resolution.ScreenIsVGA ? "vga_item_checkbox_selected.png" : "qvga_item_checkbox_selected.png");
 
         public SensePanelItemEx()
         : base()

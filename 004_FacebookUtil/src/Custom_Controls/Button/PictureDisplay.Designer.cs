@@ -27,6 +27,7 @@ namespace FacebookUtil.Custom_Controls.Button
             this.pictureBoxRMed.BackColor = System.Drawing.Color.Transparent;
             this.pictureBoxRMed.Location = new System.Drawing.Point(159, 22);
             this.pictureBoxRMed.Name = "pictureBoxRMed";
+            this.pictureBoxRMed.Click += new System.EventHandler(this.pictureBoxRMed_Click);
             this.pictureBoxRMed.Size = new System.Drawing.Size(32, 32);
             this.pictureBoxRMed.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             // 
@@ -35,6 +36,7 @@ namespace FacebookUtil.Custom_Controls.Button
             this.pictureBoxLSm.BackColor = System.Drawing.Color.Transparent;
             this.pictureBoxLSm.Location = new System.Drawing.Point(2, 46);
             this.pictureBoxLSm.Name = "pictureBoxLSm";
+            this.pictureBoxLSm.Click += new System.EventHandler(this.pictureBoxLSm_Click);
             this.pictureBoxLSm.Size = new System.Drawing.Size(24, 24);
             this.pictureBoxLSm.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             // 
@@ -43,6 +45,7 @@ namespace FacebookUtil.Custom_Controls.Button
             this.pictureBoxRSm.BackColor = System.Drawing.Color.Transparent;
             this.pictureBoxRSm.Location = new System.Drawing.Point(186, 46);
             this.pictureBoxRSm.Name = "pictureBoxRSm";
+            this.pictureBoxRSm.Click += new System.EventHandler(this.pictureBoxRSm_Click);
             this.pictureBoxRSm.Size = new System.Drawing.Size(24, 24);
             this.pictureBoxRSm.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             // 
@@ -59,6 +62,7 @@ namespace FacebookUtil.Custom_Controls.Button
             this.pictureBoxLMed.BackColor = System.Drawing.Color.Transparent;
             this.pictureBoxLMed.Location = new System.Drawing.Point(17, 22);
             this.pictureBoxLMed.Name = "pictureBoxLMed";
+            this.pictureBoxLMed.Click += new System.EventHandler(this.pictureBoxLMed_Click);
             this.pictureBoxLMed.Size = new System.Drawing.Size(32, 32);
             this.pictureBoxLMed.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             // 
