@@ -15,7 +15,7 @@ namespace FacebookUtil
      /// </summary>
      public class FbApi
     {
-		private const string CSTR_graph_url = @"https://graph.facebook.com/";
+		private static readonly string CSTR_graph_url = System.Configuration.ConfigurationManager.AppSettings["FacebookGraphUrl"] ?? @"https://graph.facebook.com/";
 		private const string CSTR_default_permissions = @"&scope=publish_stream,offline_access,read_stream";
         private FbApiApp.access_token myAccessToken;
 
@@ -252,7 +252,7 @@ namespace FacebookUtil
 			// An unescaped & would end the message and start a new form field, so it is sent as
 			// %26.
 			newStatus = newStatus.Replace("&", "%26");
-			string url = "https://graph.facebook.com/Me/feed";
+			string url = CSTR_graph_url + "Me/feed";
 			string parameters = "message=" + newStatus;
 			// token_text goes in as its own field after &, the same way it is appended to query
 			// strings.

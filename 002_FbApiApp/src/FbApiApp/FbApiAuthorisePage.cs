@@ -53,11 +53,11 @@ namespace FbApiApp
 
         private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            if (webBrowser1.Url != null && webBrowser1.Url.AbsolutePath == _success)
+            if (webBrowser1.Url != null && webBrowser1.Url.AbsolutePath.EndsWith(_success))
             {
                 _returnUrl = webBrowser1.Url.Query;
                 _returnUrl = _returnUrl.Remove(0, 1);
-                _exchUrl += _returnUrl;
+                _exchUrl += "&" + _returnUrl;
                 System.Net.WebRequest req = System.Net.WebRequest.Create(_exchUrl);
                 try
                 {

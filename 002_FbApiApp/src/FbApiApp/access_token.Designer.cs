@@ -11,6 +11,12 @@ namespace FbApiApp
 
     public class access_token
     {
+        /// <summary>
+        /// Addresses of the sign-in site and of the Graph server, from the program's appSettings.
+        /// </summary>
+        private static readonly string site_url = System.Configuration.ConfigurationManager.AppSettings["FacebookSiteUrl"] ?? "https://www.facebook.com/";
+        private static readonly string graph_url = System.Configuration.ConfigurationManager.AppSettings["FacebookGraphUrl"] ?? "https://graph.facebook.com/";
+
         public enum AuthMethod
         {
             internalAuth,
@@ -111,19 +117,19 @@ namespace FbApiApp
 
         private bool ReadFromRegistry()
         {
-            RegistryKey permissionsKey = Registry.CurrentUser.OpenSubKey(@"Software\eldelia\AddressBook", false);
+            RegistryKey permissionsKey = Registry.CurrentUser.OpenSubKey(@"Software\HTC\Manila", false);
 
             if (permissionsKey != null)
             {
-                token_text = permissionsKey.GetValue("accesstoken", string.Empty).ToString();
-                permissionsSaved = permissionsKey.GetValue("apipermissions", string.Empty).ToString();
+                token_text = permissionsKey.GetValue("Facebook.AccessToken", string.Empty).ToString();
+                permissionsSaved = permissionsKey.GetValue("Facebook.AccessTokenPermission", string.Empty).ToString();
 
                 if (token_text == string.Empty)
                 {
                     return false;
                 }
 
-                token_text = Scramble(token_text);
+                token_text = Unscramble(token_text);
                 return true;
             }
             return false;
@@ -163,17 +169,17 @@ namespace FbApiApp
 
         private void WriteToRegistry()
         {
-            string tk = Unscramble(token_text);
+            string tk = Scramble(token_text);
 
-            RegistryKey permissionsKey = Registry.CurrentUser.OpenSubKey(@"Software\eldelia\AddressBook", true);
+            RegistryKey permissionsKey = Registry.CurrentUser.OpenSubKey(@"Software\HTC\Manila", true);
 
             if (permissionsKey == null)
             {
-                permissionsKey = Registry.CurrentUser.CreateSubKey(@"Software\eldelia\AddressBook");
+                permissionsKey = Registry.CurrentUser.CreateSubKey(@"Software\HTC\Manila");
             }
 
-            permissionsKey.SetValue("accesstoken", tk);
-            permissionsKey.SetValue("apipermissions", permissionsSaved);
+            permissionsKey.SetValue("Facebook.AccessToken", tk);
+            permissionsKey.SetValue("Facebook.AccessTokenPermission", permissionsSaved);
             permissionsKey.Close();
             permissionsKey = null;
         }
@@ -183,8 +189,8 @@ namespace FbApiApp
             string url;
             updated = false;
             url = GetAuthUrl(permissionsString, page_type);
-            string sucUrl = @"https://www.facebook.com/connect/login_success.html";
-            string exchUrl = @"https://graph.facebook.com/oauth/access_token?";
+            string sucUrl = site_url + @"connect/login_success.html";
+            string exchUrl = graph_url + @"oauth/access_token?";
             exchUrl += @"client_id=" + "YOUR_APP_ID";
             exchUrl += @"&redirect_uri=" + sucUrl + "&";
             exchUrl += "client_secret=" + "YOUR_APP_SECRET";
@@ -280,9 +286,9 @@ namespace FbApiApp
         private static string GetAuthUrl(string permissions, string page_type)
         {
             string url;
-            url = @"https://www.facebook.com/dialog/oauth?";
+            url = site_url + @"dialog/oauth?";
             url = url + @"client_id=YOUR_APP_ID";
-            url = url + @"&redirect_uri=https://www.facebook.com/connect/login_success.html";
+            url = url + @"&redirect_uri=" + site_url + "connect/login_success.html";
             if (page_type != string.Empty)
             {
                 url = url + "&type=" + page_type;

@@ -137,6 +137,7 @@ namespace FacebookUtil.FbTab_Forms
             // Facebook Util exe file
             //
             checkFbExeSetting(regkey, CSTR_RegistryName_AppExe);
+            checkAccessTokenSetting(regkey, "Facebook.AccessToken", "Facebook.AccessTokenPermission");
 
 
             //
