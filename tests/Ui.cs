@@ -79,9 +79,14 @@ namespace Tests
         public static void Tap(SenseListControl list, SensePanelBase item)
         {
             Rectangle r = item.ClientRectangle;
-            var e = new MouseEventArgs(MouseButtons.Left, 1, r.Left + r.Width / 2, r.Top + r.Height / 2, 0);
-            Call(list, "OnMouseDown", e);
-            Call(list, "OnMouseUp", e);
+            TapAt(list, r.Left + r.Width / 2, r.Top + r.Height / 2);
+        }
+
+        public static void TapAt(Control control, int x, int y)
+        {
+            var e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+            Call(control, "OnMouseDown", e);
+            Call(control, "OnMouseUp", e);
         }
 
         /// <summary>Answers a message box with the given button, and says what it read.</summary>

@@ -1,0 +1,98 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using BriteLin;
+using StedySoft.SenseSDK;
+using Xunit;
+
+namespace Tests
+{
+    public class ControlTests : DeviceTest
+    {
+        [Fact]
+        public void FileDialogReturnsThePickedFileAndRemembersItsFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "filedialog-test");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "tool.exe"), "");
+            File.WriteAllText(Path.Combine(folder, "notes.txt"), "");
+            string deviceFolder = folder.Replace('/', '\\') + "\\";
+            Manila.SetValue("Facebook.FileDialogLastPath", deviceFolder);
+
+            var dialog = new FacebookUtil.FileDialog { Filter = "*.exe" };
+            DialogResult result = DialogResult.None;
+            Ui.Run(() => result = dialog.Execute(true), page =>
+            {
+                var list = Ui.Field<SenseListControl>(page, "listControl");
+                // Rows: the current path, "..", then the one .exe file.
+                Ui.TapAt(list, 20, 125);
+                Ui.Field<MenuItem>(page, "mnuSelect").PerformClick();
+            });
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(Path.Combine(folder, "tool.exe"), dialog.Filename.Replace('\\', '/'));
+            Assert.Equal(deviceFolder, Manila.GetValue("Facebook.FileDialogLastPath"));
+        }
+
+        [Fact]
+        public void SensePanelItemExTogglesOnEachTapAndPaintsWhenSelected()
+        {
+            var item = new SensePanelItemEx { PrimaryText = "Ann", SecondaryText = "at home" };
+            var list = new SenseListControl { Dock = DockStyle.Fill };
+            var form = new Form { Width = 300, Height = 200 };
+            form.Controls.Add(list);
+            list.AddItem(item);
+            form.Show();
+            try
+            {
+                Ui.Tap(list, item);
+                Assert.True(item.Selected);
+                Assert.Equal(Color.White.ToArgb(), Render(item).ToArgb());
+
+                Ui.Tap(list, item);
+                Assert.False(item.Selected);
+                Assert.Equal(Color.Black.ToArgb(), Render(item).ToArgb());
+            }
+            finally { form.Close(); }
+        }
+
+        private static Color Render(SensePanelItemEx item)
+        {
+            using (var bmp = new Bitmap(300, 100))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.Black);
+                item.OnRender(g);
+                return bmp.GetPixel(item.ClientRectangle.Left + 1, item.ClientRectangle.Top + 1);
+            }
+        }
+
+        [Fact]
+        public void BrowserGoShowsThePageTitle()
+        {
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:18432/");
+            listener.Start();
+            new Thread(() =>
+            {
+                HttpListenerContext context = listener.GetContext();
+                byte[] page = Encoding.UTF8.GetBytes("<html><head><title>Hello Page</title></head><body>hi</body></html>");
+                context.Response.OutputStream.Write(page, 0, page.Length);
+                context.Response.Close();
+            }).Start();
+
+            var browser = new PocketBrowser.BrowserForm("http://127.0.0.1:18432/index.html");
+            browser.Show();
+            try
+            {
+                Ui.Field<Button>(browser, "btnGo").PerformClick();
+                Assert.Equal("Hello Page", browser.Text);
+            }
+            finally { browser.Close(); listener.Close(); }
+        }
+    }
+}
