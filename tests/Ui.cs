@@ -38,14 +38,19 @@ namespace Tests
                     return;
                 top.Tag = "acting";
                 Action<Form> step = queue.Dequeue();
-                try { step(top); }
-                catch (Exception ex) { failure = failure ?? ex; foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close(); }
-                if (!top.IsDisposed) top.Tag = null;
+                // Run from the message loop, not from this tick: Mono's timer does not tick again
+                // inside its own handler, and a step may open a modal box that a later step answers.
+                top.BeginInvoke((Action)delegate
+                {
+                    try { step(top); }
+                    catch (Exception ex) { failure = failure ?? ex; foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close(); }
+                    if (!top.IsDisposed) top.Tag = null;
+                });
             };
             timer.Start();
             try { start(); }
             finally { timer.Stop(); timer.Dispose(); }
-            if (failure != null) throw new Exception("step failed", failure);
+            if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
             Assert.Empty(queue);
         }
 
@@ -68,6 +73,16 @@ namespace Tests
         public static void Call(object owner, string name, params object[] args)
         {
             owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        /// <summary>Presses a button, first showing the tab page it lies on.</summary>
+        public static void Press(Form form, string button)
+        {
+            Button pressed = Field<Button>(form, button);
+            TabPage page = pressed.Parent as TabPage;
+            if (page != null)
+                ((TabControl)page.Parent).SelectedTab = page;
+            pressed.PerformClick();
         }
 
         public static void Click(object owner, string menuItem)

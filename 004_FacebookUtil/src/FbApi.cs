@@ -331,8 +331,9 @@ namespace FacebookUtil
 				WebResponse resp = req.GetResponse();
 				if (resp == null) return null;
 
-				StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream());
-				return sr.ReadToEnd().Trim();
+				// Closing the reader closes the response and frees its connection for later posts.
+				using (StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream()))
+					return sr.ReadToEnd().Trim();
 			}
 			catch
 			{

@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -84,10 +83,10 @@ namespace FacebookServer
         private string Answer(HttpListenerContext context, ref int status)
         {
             HttpListenerRequest request = context.Request;
-            NameValueCollection query = HttpUtility.ParseQueryString(request.Url.Query);
+            NameValueCollection query = ParseQuery(request.Url.Query);
             if (request.HttpMethod == "POST")
                 using (StreamReader reader = new StreamReader(request.InputStream))
-                    query.Add(HttpUtility.ParseQueryString(reader.ReadToEnd()));
+                    query.Add(ParseQuery(reader.ReadToEnd()));
             string[] path = request.Url.AbsolutePath.Trim('/').Split('/');
             string route = string.Join("/", path);
 
@@ -173,9 +172,22 @@ namespace FacebookServer
                 {
                     data = all.Skip(offset).Take(limit).Select(Post),
                     paging = new { previous, next }
-                });
+                }, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
             }
             return "{\"data\":[]}";
+        }
+
+        // System.Web's parser is not used: loading System.Web under Mono swaps the host's
+        // configuration system, and the program reads its addresses from appSettings.
+        private static NameValueCollection ParseQuery(string query)
+        {
+            NameValueCollection values = new NameValueCollection();
+            foreach (string pair in query.TrimStart('?').Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] parts = pair.Split(new[] { '=' }, 2);
+                values.Add(Uri.UnescapeDataString(parts[0].Replace('+', ' ')), parts.Length > 1 ? Uri.UnescapeDataString(parts[1].Replace('+', ' ')) : "");
+            }
+            return values;
         }
 
         private JObject User(string id)
@@ -200,10 +212,11 @@ namespace FacebookServer
                 created_time = (string)post["time"],
                 updated_time = (string)post["time"],
                 likes = (int?)post["likes"] ?? 0,
-                comments = new
+                // Like Facebook, a post without comments carries no comments member.
+                comments = post["comments"].Any() ? new
                 {
                     data = post["comments"].Select(c => new { id = (string)c["id"] ?? (string)post["id"] + "_c", from = Person((string)c["from"]), message = (string)c["message"], created_time = (string)c["time"] })
-                }
+                } : null
             };
         }
 

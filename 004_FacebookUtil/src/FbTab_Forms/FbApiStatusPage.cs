@@ -163,9 +163,9 @@ namespace FacebookUtil.FbTab_Forms
             // open.
             if (this.myFbApi.token_valid == true)
             {
-                // An empty string from the update call is the only failure signal. Any other
+                // No answer (null) or an empty one from the update call means failure. Any other
                 // result counts as success, and the page closes.
-                if (this.myFbApi.FbApi_UpdateStatus(this.textStatusNew.Text) == "")
+                if (string.IsNullOrEmpty(this.myFbApi.FbApi_UpdateStatus(this.textStatusNew.Text)))
                 {
                     //we failed to perform the share
                     SenseMessageBox.Show("Update Failed", "", SenseMessageBoxButtons.OK);

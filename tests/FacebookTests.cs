@@ -1,0 +1,169 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using FacebookUtil;
+using StedySoft.SenseSDK;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The Facebook stand-in, started once on the address the tests' App.config names.</summary>
+    public class FacebookStandIn : IDisposable
+    {
+        public readonly FacebookServer.Server Server = new FacebookServer.Server(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
+
+        public FacebookStandIn() { Server.Start(18431); }
+
+        public void Dispose() { Server.Stop(); }
+    }
+
+    public class FacebookTests : DeviceTest, IClassFixture<FacebookStandIn>
+    {
+        public FacebookTests(FacebookStandIn standIn) { }
+
+        /// <summary>Asks the sign-in site for a code, as the user does in the browser.</summary>
+        private static string GrantCode()
+        {
+            var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:18431/dialog/oauth?client_id=YOUR_APP_ID&redirect_uri=http://127.0.0.1:18431/connect/login_success.html");
+            request.AllowAutoRedirect = false;
+            using (var response = request.GetResponse())
+                return response.Headers["Location"].Split('=').Last();
+        }
+
+        private static FbApi SignIn()
+        {
+            FbApi fb = null;
+            Ui.Run(() => fb = new FbApi("&scope=publish_stream", "", GrantCode(), FbApiApp.access_token.AuthMethod.codeAuth));
+            return fb;
+        }
+
+        [Fact]
+        public void PastedCodeGivesATokenThatALaterStartReadsBackAndUses()
+        {
+            Assert.True(SignIn().token_updated);
+            Assert.Equal("&scope=publish_stream", Manila.GetValue("Facebook.AccessTokenPermission"));
+
+            var later = new FbApi();
+            Assert.True(later.token_valid);
+            Assert.Equal(new[] { "Ben Friend", "Cat Friend" }, later.FriendsList("me").Select(f => f.name));
+
+            string refused = null;
+            FbApi bad = null;
+            Ui.Run(() => bad = new FbApi("", "", "nosuchcode", FbApiApp.access_token.AuthMethod.codeAuth), Ui.Answer(DialogResult.OK, text => refused = text));
+            Assert.False(bad.token_updated);
+            Assert.NotNull(refused);
+        }
+
+        [Fact]
+        public void SenseStatusPageSharesAndStoresTheStatusAndSaysWhenItFails()
+        {
+            SignIn();
+            FacebookSdk.SetValue("Status", "old status");
+            Ui.Run(() => Ui.Main("ApiStatus"), page =>
+            {
+                Assert.Equal("old status", Ui.Field<SensePanelTextboxItem>(page, "textStatus").Text);
+                Share(page, "Gone fishing");
+            });
+            Assert.Equal("Gone fishing", FacebookSdk.GetValue("Status"));
+            Assert.Equal("Gone fishing", Manila.GetValue("Facebook.MyStatus"));
+            Assert.Equal("Gone fishing", new FbApi().GetStatusFeed("me", true).data[0].message);
+
+            Manila.SetValue("Facebook.AccessToken", "notissued");
+            string said = null;
+            Ui.Run(() => Ui.Main("ApiStatus"), page => Share(page, "Lost"), Ui.Answer(DialogResult.OK, text => said = text), page => page.Close());
+            Assert.Equal("IDS_STATUS_FAILED", said);
+            Assert.Equal("Gone fishing", FacebookSdk.GetValue("Status"));
+        }
+
+        private static void Share(Form page, string status)
+        {
+            var list = Ui.Field<SenseListControl>(page, "senseList");
+            var text = Ui.Field<SensePanelTextboxItem>(page, "textStatus");
+            Ui.Call(page, "textStatus_Click", text, EventArgs.Empty);
+            text.Text = status;
+            Ui.Tap(list, Ui.Field<SensePanelButtonItem>(page, "buttonShare"));
+        }
+
+        [Fact]
+        public void OldStatusPageSharesAndStoresTheStatus()
+        {
+            SignIn();
+            Ui.Run(() => Ui.Main("OldStatus"), page =>
+            {
+                Ui.Field<SenseTextboxControl>(page, "textStatusNew").Text = "Reading";
+                Ui.Click(page, "menuShare");
+            });
+            Assert.Equal("Reading", Manila.GetValue("Facebook.MyStatus"));
+            Assert.Equal("Reading", new FbApi().GetStatusFeed("me", true).data[0].message);
+
+            Manila.SetValue("Facebook.AccessToken", "notissued");
+            Ui.Run(() => Ui.Main("OldStatus"), page =>
+            {
+                Ui.Field<SenseTextboxControl>(page, "textStatusNew").Text = "Lost";
+                Ui.Click(page, "menuShare");
+            }, Ui.Answer(DialogResult.OK), page => page.Close());
+            Assert.Equal("Reading", Manila.GetValue("Facebook.MyStatus"));
+        }
+
+        [Fact]
+        public void ContactPageShowsTheFirstCachedStatusOrSaysNoneIsStored()
+        {
+            SignIn();
+            new FbApi().GetStatusFeed("300", true);
+            string shown = null;
+            Ui.Run(() => Ui.Main("ApiContact", "300"), page => { shown = Ui.Field<Label>(page, "labelStatus").Text; page.Close(); });
+            Assert.Equal("Cat Friend: Cat reads a book", shown);
+
+            Ui.Run(() => Ui.Main("ApiContact", "404"), page => { shown = Ui.Field<Label>(page, "labelStatus").Text; page.Close(); });
+            Assert.Equal("No Updates Stored", shown);
+        }
+
+        [Fact]
+        public void GraphApiFormReadsFriendsAndFeedsAndPostsCommentsAndLikes()
+        {
+            SignIn();
+            Ui.Run(() => Ui.Main("GraphApi"), form =>
+            {
+                Ui.Press(form, "buttonUpdateFriends");
+                Assert.Equal(new object[] { "Ben Friend", "Cat Friend", " Me" }, Ui.Field<ComboBox>(form, "comboFriends").Items.Cast<object>());
+                Assert.Equal(3, Ui.Field<ComboBox>(form, "comboUser").Items.Count);
+
+                Ui.Field<ComboBox>(form, "comboFriends").SelectedIndex = 0;
+                Assert.Equal("Ben Friend: Ben at the lake", Ui.Field<TextBox>(form, "textStatus").Text);
+                Assert.Equal("Ann Owner: Looks cold", Ui.Field<TextBox>(form, "textComment").Text);
+
+                var comment = Ui.Field<TextBox>(form, "textComment");
+                var edit = Ui.Field<CheckBox>(form, "checkEdit");
+                edit.CheckState = CheckState.Checked;
+                comment.Text = "Brr";
+                Ui.Press(form, "buttonAddComment");
+                Assert.Contains("\"id\"", Ui.Field<TextBox>(form, "textError").Text);
+                edit.CheckState = CheckState.Checked;
+                comment.Text = "Hello Ben";
+                Ui.Press(form, "buttonPost");
+                Assert.Contains("\"id\"", Ui.Field<TextBox>(form, "textError").Text);
+                Ui.Press(form, "buttonLike");
+                Assert.Equal("true", Ui.Field<TextBox>(form, "textError").Text);
+
+                Ui.Field<TextBox>(form, "textID").Text = "me";
+                Ui.Field<TextBox>(form, "textRequestUrl").Text = "/friends";
+                Ui.Field<TextBox>(form, "textQuery").Text = "";
+                Ui.Press(form, "buttonRead");
+                Assert.Contains("Cat Friend", Ui.Field<TextBox>(form, "textResults").Text);
+                Ui.Press(form, "buttonSave");
+                form.Close();
+            });
+
+            var feed = new FbApi().GetStatusFeed("200", true).data;
+            Assert.Equal("Hello Ben", feed[0].message);
+            var lake = feed.Single(p => p.id == "200_1");
+            Assert.Equal("Brr", lake.comments.data.Last().message);
+            Assert.Equal("1", lake.likes);
+            string saved = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "me_friends_API.txt");
+            Assert.StartsWith("/friends", File.ReadAllText(saved));
+            File.Delete(saved);
+        }
+    }
+}
