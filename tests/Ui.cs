@@ -48,8 +48,10 @@ namespace Tests
                 });
             };
             timer.Start();
+            // A form whose closing asks a question cannot be closed from the timer: end the run.
+            var watchdog = new System.Threading.Timer(delegate { Console.Error.WriteLine("UI run hung: " + failure); Environment.Exit(3); }, null, 45000, System.Threading.Timeout.Infinite);
             try { start(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally { timer.Stop(); timer.Dispose(); watchdog.Dispose(); }
             if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
             Assert.Empty(queue);
         }

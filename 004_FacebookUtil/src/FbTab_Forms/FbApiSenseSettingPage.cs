@@ -1164,16 +1164,8 @@ namespace FacebookUtil.FbTab_Forms
 		private void mnuExit_Click(object sender, System.EventArgs e)
 		{
 			if (pageDepth == 0) {
-				if (settingsChanged) {
-					if (SenseMessageBox.Show(Locale.GetString("IDS_DIALOG_SETTINGS_DISCARD"), Locale.GetString("IDS_DIALOG_SETTINGS"), SenseMessageBoxButtons.YesNo) == DialogResult.Yes) {
-						// Cleared before Close so that the Closing handler, AppExit_Click, does
-						// not ask the same question a second time.
-						settingsChanged = false;
-						Close();
-					}
-				} else {
-					Close();
-				}
+				// The Closing handler, AppExit_Click, asks about unsaved changes and saves on Yes.
+				Close();
 			} else {
 				// Inside a launch page Back commits the edit: menuApply is enabled only after a
 				// text change or a browse, and in that case the page contents go into the list.
