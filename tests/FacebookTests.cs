@@ -49,6 +49,11 @@ namespace Tests
             Assert.True(later.token_valid);
             Assert.Equal(new[] { "Ben Friend", "Cat Friend" }, later.FriendsList("me").Select(f => f.name));
 
+            FbApi preAuthorised = null;
+            Ui.Run(() => preAuthorised = new FbApi("&scope=read_stream", "touch", "", FbApiApp.access_token.AuthMethod.preAuth));
+            Assert.True(preAuthorised.token_updated);
+            Assert.Equal("&scope=read_stream", Manila.GetValue("Facebook.AccessTokenPermission"));
+
             string refused = null;
             FbApi bad = null;
             Ui.Run(() => bad = new FbApi("", "", "nosuchcode", FbApiApp.access_token.AuthMethod.codeAuth), Ui.Answer(DialogResult.OK, text => refused = text));
