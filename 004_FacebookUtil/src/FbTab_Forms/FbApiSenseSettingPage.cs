@@ -1565,7 +1565,7 @@ namespace FacebookUtil.FbTab_Forms
 		private void updateAuthMethod()
 		{
 			// The cast relies on the combo positions matching the numeric values of AuthMethod.
-			// Items are added as Internal then AuthCode in populateFacebookApi, and
+			// Items are added as internalAuth then codeAuth in populateFacebookApi, and
 			// buttonAuth_Click uses the same cast.
 			FbApiApp.access_token.AuthMethod itemIndex = (FbApiApp.access_token.AuthMethod)comboAuthMethod.SelectedIndex;
 			if (itemIndex == FbApiApp.access_token.AuthMethod.preAuth) {
