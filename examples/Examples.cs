@@ -1,6 +1,7 @@
 // Hosts for the two controls made for other programs:
 //   Examples.exe browser URL          PocketBrowser.BrowserForm opened on URL
 //   Examples.exe item PRIMARY SECOND  a Sense list holding one BriteLin.SensePanelItemEx row
+using System.Drawing;
 using System.Windows.Forms;
 using BriteLin;
 using StedySoft.SenseSDK;
@@ -19,7 +20,7 @@ namespace Examples
             {
                 Form form = new Form { Text = "SensePanelItemEx", Width = 480, Height = 320 };
                 SenseListControl list = new SenseListControl { Dock = DockStyle.Fill };
-                list.AddItem(new SensePanelItemEx { PrimaryText = args[1], SecondaryText = args[2] });
+                list.AddItem(new SensePanelItemEx { PrimaryText = args[1], SecondaryText = args[2], PrimaryTextForeColor = Color.Black, SecondaryTextForeColor = Color.DimGray, Height = 80 });
                 form.Controls.Add(list);
                 Application.Run(form);
             }
