@@ -80,11 +80,7 @@ namespace StedySoft.SenseSDK
             if (_parents.Count == 0)
                 return;
             SensePanelMoreItem more = _parents.Pop();
-            foreach (SensePanelBase item in _page)
-                Detach(item);
-            _page = _parents.Count == 0 ? _top : _parents.Peek().Children;
-            _scroll = 0;
-            Relayout();
+            ShowPage(_parents.Count == 0 ? _top : _parents.Peek().Children);
             if (OnHideItemChildren != null)
                 OnHideItemChildren(more);
         }
@@ -97,10 +93,16 @@ namespace StedySoft.SenseSDK
             if (cancel)
                 return;
             more.RaiseClick();
+            _parents.Push(more);
+            ShowPage(more.Children);
+        }
+
+        /// <summary>Takes the rows of the shown page off the list and shows another from its top.</summary>
+        private void ShowPage(List<SensePanelBase> page)
+        {
             foreach (SensePanelBase item in _page)
                 Detach(item);
-            _parents.Push(more);
-            _page = more.Children;
+            _page = page;
             _scroll = 0;
             Relayout();
         }
@@ -267,6 +269,13 @@ namespace StedySoft.SenseSDK
             using (Brush brush = new SolidBrush(_enabled ? color : Color.Gray))
             using (StringFormat format = new StringFormat { Alignment = align })
                 g.DrawString(text ?? "", font, brush, rect, format);
+        }
+
+        /// <summary>The small label line at the top of a row.</summary>
+        protected void DrawLabel(Graphics g, string label)
+        {
+            using (Font font = new Font(FontFamily.GenericSansSerif, 8f))
+                DrawText(g, label, font, Color.Black, new Rectangle(Bounds.Left + 6, Bounds.Top + 2, Bounds.Width - 12, 18), StringAlignment.Near);
         }
 
         public virtual void OnRender(Graphics g)
@@ -501,8 +510,7 @@ namespace StedySoft.SenseSDK
         public override void OnRender(Graphics g)
         {
             base.OnRender(g);
-            using (Font font = new Font(FontFamily.GenericSansSerif, 8f))
-                DrawText(g, _label, font, Color.Black, new Rectangle(Bounds.Left + 6, Bounds.Top + 2, Bounds.Width - 12, 18), StringAlignment.Near);
+            DrawLabel(g, _label);
         }
     }
 
@@ -520,7 +528,7 @@ namespace StedySoft.SenseSDK
             base.OnRender(g);
             using (Font font = new Font(FontFamily.GenericSansSerif, 8f))
             {
-                DrawText(g, _label, font, Color.Black, new Rectangle(Bounds.Left + 6, Bounds.Top + 2, Bounds.Width - 12, 18), StringAlignment.Near);
+                DrawLabel(g, _label);
                 Rectangle button = new Rectangle(Bounds.Left + 6, Bounds.Top + 20, Bounds.Width - 12, Math.Max(8, Bounds.Height - 24));
                 g.FillRectangle(Brushes.WhiteSmoke, button);
                 g.DrawRectangle(Pens.DarkGray, button);
@@ -558,8 +566,7 @@ namespace StedySoft.SenseSDK
         public override void OnRender(Graphics g)
         {
             base.OnRender(g);
-            using (Font font = new Font(FontFamily.GenericSansSerif, 8f))
-                DrawText(g, _label, font, Color.Black, new Rectangle(Bounds.Left + 6, Bounds.Top + 2, Bounds.Width - 12, 18), StringAlignment.Near);
+            DrawLabel(g, _label);
         }
     }
 
