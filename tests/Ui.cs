@@ -24,13 +24,14 @@ namespace Tests
             var timer = new Timer { Interval = 50 };
             DateTime deadline = DateTime.Now.AddSeconds(30);
             Exception failure = null;
+            Action closeAll = () => { foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close(); };
             timer.Tick += delegate
             {
                 if (DateTime.Now > deadline)
                 {
                     timer.Stop();
                     failure = failure ?? new TimeoutException(queue.Count + " steps left");
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close();
+                    closeAll();
                     return;
                 }
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
@@ -43,7 +44,7 @@ namespace Tests
                 top.BeginInvoke((Action)delegate
                 {
                     try { step(top); }
-                    catch (Exception ex) { failure = failure ?? ex; foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close(); }
+                    catch (Exception ex) { failure = failure ?? ex; closeAll(); }
                     if (!top.IsDisposed) top.Tag = null;
                 });
             };
