@@ -1164,8 +1164,16 @@ namespace FacebookUtil.FbTab_Forms
 		private void mnuExit_Click(object sender, System.EventArgs e)
 		{
 			if (pageDepth == 0) {
-				// The Closing handler, AppExit_Click, asks about unsaved changes and saves on Yes.
-				Close();
+				if (settingsChanged) {
+					if (SenseMessageBox.Show(Locale.GetString("IDS_DIALOG_SETTINGS_DISCARD"), Locale.GetString("IDS_DIALOG_SETTINGS"), SenseMessageBoxButtons.YesNo) == DialogResult.Yes) {
+						// Cleared before Close so that the Closing handler, AppExit_Click, does
+						// not ask the same question a second time.
+						settingsChanged = false;
+						Close();
+					}
+				} else {
+					Close();
+				}
 			} else {
 				// Inside a launch page Back commits the edit: menuApply is enabled only after a
 				// text change or a browse, and in that case the page contents go into the list.
@@ -1537,6 +1545,9 @@ namespace FacebookUtil.FbTab_Forms
 		private void buttonPasteAccessCode_OnClick(object Sender)
 		{
 			IDataObject iData = Clipboard.GetDataObject();
+			if (iData == null) {
+				return;
+			}
 			if (iData.GetDataPresent(DataFormats.Text)) {
 				string tmpToken = (string)iData.GetData(DataFormats.Text);
 				// Keeps only the text after the last '=', so pasting "...?code=abc123" stores
@@ -2068,6 +2079,7 @@ namespace FacebookUtil.FbTab_Forms
 				buttonDeleteApp.Visible = false;
 				senseSubPageEditApp.Visible = false;
 			} else {
+				textAppCommand.Visible = true;
 				if (checkAdvSettings.Status == ItemStatus.On) {
 					senseSubPageAddApp.Visible = true;
 					comboSelApp.Visible = true;
@@ -2097,6 +2109,7 @@ namespace FacebookUtil.FbTab_Forms
 				buttonDeleteWeb.Visible = false;
 				senseSubPageEditWeb.Visible = false;
 			} else {
+				textWebCommand.Visible = true;
 				if (checkAdvSettings.Status == ItemStatus.On) {
 					senseSubPageAddWeb.Visible = true;
 					comboSelWeb.Visible = true;
