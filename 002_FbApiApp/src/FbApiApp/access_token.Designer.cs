@@ -99,7 +99,8 @@ namespace FbApiApp
         public static void authoriseViaBrowser(string permissions, string page_type)
         {
             string st = GetAuthUrl(permissions, page_type);
-            System.Diagnostics.Process.Start(st, null);
+            try { System.Diagnostics.Process.Start(st, null); }
+            catch (System.ComponentModel.Win32Exception) { System.Diagnostics.Process.Start("xdg-open", st); }
         }
 
         private void GetToken()

@@ -142,7 +142,9 @@ namespace FacebookUtil.Custom_Controls.AboutPanel
                 Locale.GetString("IDS_OPEN_URL"),
                 SenseMessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                System.Diagnostics.Process.Start("http://forum.xda-developers.com/showthread.php?t=651007", null);
+                string address = "http://forum.xda-developers.com/showthread.php?t=651007";
+                try { System.Diagnostics.Process.Start(address, null); }
+                catch (System.ComponentModel.Win32Exception) { System.Diagnostics.Process.Start("xdg-open", address); }
             }
 
             this.Close();
