@@ -189,7 +189,7 @@ namespace FacebookUtil
                 string retVal;
                 // Returns the directory of the running assembly, with a trailing backslash.
                 FileInfo fi = new FileInfo(Assembly.GetExecutingAssembly().Location.Replace('/', '\\'));
-                retVal = fi.DirectoryName;
+                retVal = fi.DirectoryName.Replace('/', '\\');
                 if (!retVal.EndsWith("\\"))
                     retVal += "\\";
 
@@ -209,7 +209,8 @@ namespace FacebookUtil
         private void AddFiles(string SearchPattern)
         {
             DirectoryInfo di = new DirectoryInfo(Folder);
-            FileInfo[] files = di.GetFiles(SearchPattern);
+            // An empty pattern (folder mode) lists no files.
+            FileInfo[] files = SearchPattern == "" ? new FileInfo[0] : di.GetFiles(SearchPattern);
             // Sort the files by name
             System.Array.Sort(files, new FilesDescendingComparer());
 
@@ -259,7 +260,9 @@ namespace FacebookUtil
             panel.SecondaryText = ShortenPath(Folder);
             listControl.AddItem(panel);
 
-            string[] folders = Directory.GetDirectories(Folder);
+            // Rebuilt from the folder shown and each name, since Mono returns the paths with '/'
+            // and the rows and ".." below split on '\\'.
+            string[] folders = Array.ConvertAll(Directory.GetDirectories(Folder), f => Folder + Path.GetFileName(f));
             System.Array.Sort(folders);
 
             // The root gets no ".." row.
