@@ -53,6 +53,7 @@ namespace FacebookUtil.FbTab_Forms
             this.myPictureDisplay = new PictureDisplay(ClientSize.Width, 200);
             this.myPictureDisplay.BackColor = this.BackColor;
 
+            labelFriendName.Text = theFriend.name;
             labelFriendName.Location = new Point(0, myPictureDisplay.Size.Height + myPictureDisplay.Location.Y);
             // Must follow the line above, since the status label is placed under the name label's
             // new position.

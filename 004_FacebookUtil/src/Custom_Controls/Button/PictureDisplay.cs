@@ -57,7 +57,7 @@ namespace FacebookUtil.Custom_Controls.Button
             {
                 try
                 {
-                    myImageList.Add(new Bitmap(@"\Windows\FBContacts\" + oFriend.id + ".jpg"));
+                    myImageList.Add(new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(@"\Windows\FBContacts\" + oFriend.id + ".jpg"))));
                 }
                 catch (Exception e)
                 {

@@ -108,7 +108,7 @@ namespace FacebookUtil.Custom_Controls.OwnerListView
 			{
 				// Any failure loading the contact photo, such as a missing file, falls back to the
 				// bundled default photo.
-				personPhoto = new Bitmap("\\Windows\\FBContacts\\" + lvi.UserPhoto + ".jpg");
+				personPhoto = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes("\\Windows\\FBContacts\\" + lvi.UserPhoto + ".jpg")));
 			}
 			catch
 			{
