@@ -617,7 +617,7 @@ namespace FacebookUtil
             this.checkEdit.Name = "checkEdit";
             this.checkEdit.Size = new System.Drawing.Size(31, 20);
             this.checkEdit.TabIndex = 29;
-            this.checkEdit.CheckStateChanged += new System.EventHandler(this.checkEdit_CheckStateChanged);
+            this.checkEdit.CheckedChanged += new System.EventHandler(this.checkEdit_CheckStateChanged);
             // 
             // tabImage
             // 

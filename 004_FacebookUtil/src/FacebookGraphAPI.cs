@@ -73,7 +73,7 @@ namespace FacebookUtil
             {
                 try
                 {
-                    myImages.Add(new Bitmap("\\Windows\\FBContacts\\" + friend.id + ".jpg"));
+                    myImages.Add(new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes("\\Windows\\FBContacts\\" + friend.id + ".jpg"))));
                 }
                 catch //if there is no file use the default image
                 {
@@ -297,7 +297,7 @@ namespace FacebookUtil
             }
             else if (this.comboPermissions.SelectedItem.ToString() == "FAVS")
             {
-                this.textPermissions.Text = "&scope=publish_stream,offline_access";
+                this.textPermissions.Text = "&scope=publish_stream,offline_access,";
             }
             else if (this.comboPermissions.SelectedItem.ToString() == "&scope=")
             {
