@@ -160,6 +160,9 @@ namespace FacebookUtil.FbTab_Forms
                 this.checkAutoUpdate.Checked = false;
             }
 
+            // Bit 0x02 of the connection setting is roaming, as SettingsPage_SaveSettings writes it.
+            this.checkRoaming.Checked = ((int)regkey.GetValue(CSTR_RegistryName_ConnectSet, 0) & 0x02) == 0x02;
+
 
             //
             // read selected element before reading the list because
@@ -698,9 +701,10 @@ namespace FacebookUtil.FbTab_Forms
                 regkey = Registry.CurrentUser.CreateSubKey(CSTR_RegistryKey_CUFacebook);
             }
 
-            // Saved through LangApi rather than this key. Needs an item selected in the language
-            // combo.
-            LangApi.SetLocale(this.comboLanguage.SelectedItem.ToString());
+            // Saved through LangApi rather than this key. With no language selected the stored
+            // one is left as it is.
+            if (this.comboLanguage.SelectedItem != null)
+                LangApi.SetLocale(this.comboLanguage.SelectedItem.ToString());
 
             regkey.SetValue(CSTR_RegistryName_AppExe, this.textFbUtilExe.Text, RegistryValueKind.String);
 
@@ -791,17 +795,17 @@ namespace FacebookUtil.FbTab_Forms
 
             string keyValue;
 
-            // Clears the old slots of every entry still in the list before writing them back
-            // densely. Example: entries from slots 0, 2 and 5 are rewritten as 0, 1 and 2.
-            foreach (LaunchType item in launchList)
+            // Clears Count + 10 slots, so deleted entries and gaps go too, before writing the
+            // entries back densely. Example: entries from slots 0, 2 and 5 are rewritten as 0, 1 and 2.
+            for (i = 0; i < launchList.Count + 10; i++)
             {
-                keyValue = CSTR_TabPrefix + keyName + @"Name" + item.keyIndex.ToString();
+                keyValue = CSTR_TabPrefix + keyName + @"Name" + i.ToString();
                 regkey.DeleteValue(keyValue, false);
 
-                keyValue = CSTR_TabPrefix + keyName + item.keyIndex.ToString();
+                keyValue = CSTR_TabPrefix + keyName + i.ToString();
                 regkey.DeleteValue(keyValue, false);
 
-                keyValue = CSTR_TabPrefix + keyName + @"Args" + item.keyIndex.ToString();
+                keyValue = CSTR_TabPrefix + keyName + @"Args" + i.ToString();
                 regkey.DeleteValue(keyValue, false);
             }
 
