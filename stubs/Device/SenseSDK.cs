@@ -183,6 +183,7 @@ namespace StedySoft.SenseSDK
                     FocusedItem = item;
                     if (item.Enabled)
                         item.Tap();
+                    Invalidate();
                     return;
                 }
             }
@@ -408,7 +409,7 @@ namespace StedySoft.SenseSDK
         public delegate void ValueChangedEventHandler(object Sender, int Value);
         public event ValueChangedEventHandler OnValueChanged;
 
-        private readonly NumericUpDown _box = new NumericUpDown { Minimum = int.MinValue, Maximum = int.MaxValue };
+        private readonly NumericUpDown _box = new NumericUpDown();
         private int _minimum;
         private int _maximum = 100;
 
@@ -422,8 +423,8 @@ namespace StedySoft.SenseSDK
             };
         }
 
-        public int Minimum { get { return _minimum; } set { _minimum = value; Value = Value; } }
-        public int Maximum { get { return _maximum; } set { _maximum = value; Value = Value; } }
+        public int Minimum { get { return _minimum; } set { _minimum = value; _box.Minimum = value; Value = Value; } }
+        public int Maximum { get { return _maximum; } set { _maximum = value; _box.Maximum = value; Value = Value; } }
 
         public int Value
         {

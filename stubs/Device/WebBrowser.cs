@@ -44,6 +44,13 @@ namespace OpenNETCF.Windows.Forms
             Controls.Add(_view);
         }
 
+        /// <summary>Mono leaves a docked multiline box inside a plain Control one line high: size it here.</summary>
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            _view.Size = ClientSize;
+        }
+
         public Uri Url
         {
             get { return _url; }
@@ -54,9 +61,16 @@ namespace OpenNETCF.Windows.Forms
 
         public void Navigate(string address)
         {
+            Uri url;
+            try { url = new Uri(address.StartsWith("about:") || address.Contains("://") ? address : "http://" + address); }
+            catch (UriFormatException ex)
+            {
+                Show("<title>" + ex.Message + "</title>", address);
+                return;
+            }
             if (_url != null)
                 _history.Push(_url);
-            Load(new Uri(address.Contains("://") ? address : "http://" + address));
+            Load(url);
         }
 
         public void GoHome()
@@ -89,17 +103,23 @@ namespace OpenNETCF.Windows.Forms
             {
                 page = "<title>" + ex.Message + "</title>";
             }
+            Show(page, url.ToString());
+            if (DocumentCompleted != null)
+                DocumentCompleted(this, new WebBrowserDocumentCompletedEventArgs(url));
+        }
+
+        /// <summary>Shows the page's text and takes the title from it, or else from the address.</summary>
+        private void Show(string page, string address)
+        {
             Match title = Regex.Match(page, "<title>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             _view.Text = Regex.Replace(page, "<[^>]*>", "").Trim();
-            string newTitle = title.Success ? WebUtility.HtmlDecode(title.Groups[1].Value.Trim()) : url.ToString();
+            string newTitle = title.Success ? WebUtility.HtmlDecode(title.Groups[1].Value.Trim()) : address;
             if (newTitle != _title)
             {
                 _title = newTitle;
                 if (DocumentTitleChanged != null)
                     DocumentTitleChanged(this, EventArgs.Empty);
             }
-            if (DocumentCompleted != null)
-                DocumentCompleted(this, new WebBrowserDocumentCompletedEventArgs(url));
         }
     }
 }
