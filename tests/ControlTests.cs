@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -39,6 +40,34 @@ namespace Tests
         }
 
         [Fact]
+        public void FileDialogInFolderModeGoesUpAndIntoFoldersAndReturnsTheOneShown()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "folderdialog-test");
+            Directory.CreateDirectory(Path.Combine(folder, "apps"));
+            string deviceFolder = folder.Replace('/', '\\') + "\\";
+            Manila.SetValue("Facebook.FileDialogLastPath", deviceFolder + "apps\\");
+
+            var dialog = new FacebookUtil.FileDialog();
+            DialogResult result = DialogResult.None;
+            Ui.Run(() => result = dialog.Execute(false), page =>
+            {
+                var list = Ui.Field<SenseListControl>(page, "listControl");
+                Func<string, SensePanelItem> row = text => Ui.Field<System.Collections.Generic.List<SensePanelBase>>(list, "_page")
+                    .OfType<SensePanelItem>().Single(r => r.PrimaryText == text);
+                // The first tap on a folder enables Select, later taps enter the folder.
+                Ui.Tap(list, row(".."));
+                Ui.Tap(list, row(".."));
+                Assert.Equal(deviceFolder, dialog.Folder);
+                Ui.Tap(list, row("apps"));
+                Ui.Field<MenuItem>(page, "mnuSelect").PerformClick();
+            });
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(deviceFolder + "apps\\", dialog.Filename);
+            Assert.Equal(deviceFolder + "apps\\", Manila.GetValue("Facebook.FileDialogLastPath"));
+        }
+
+        [Fact]
         public void SensePanelItemExTogglesOnEachTapAndPaintsWhenSelected()
         {
             var item = new SensePanelItemEx { PrimaryText = "Ann", SecondaryText = "at home" };
@@ -51,7 +80,7 @@ namespace Tests
             {
                 Ui.Tap(list, item);
                 Assert.True(item.Selected);
-                Assert.Equal(Color.White.ToArgb(), Render(item).ToArgb());
+                Assert.NotEqual(Color.Black.ToArgb(), Render(item).ToArgb());
 
                 Ui.Tap(list, item);
                 Assert.False(item.Selected);

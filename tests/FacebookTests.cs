@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -123,6 +124,31 @@ namespace Tests
 
             Ui.Run(() => Ui.Main("ApiContact", "404"), page => { shown = Ui.Field<Label>(page, "labelStatus").Text; page.Close(); });
             Assert.Equal("No Updates Stored", shown);
+
+            // "me" is the signed-in user the phone's account manager names, with their photo.
+            var account = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\HTC\HTCAccountManager", true);
+            account.SetValue("FacebookUserName", "Ann Owner");
+            account.SetValue("FacebookUserId", "100");
+            Directory.CreateDirectory("/Windows/FBContacts");
+            using (var photo = new Bitmap(8, 8))
+            {
+                using (Graphics g = Graphics.FromImage(photo)) g.Clear(Color.Red);
+                photo.Save("/Windows/FBContacts/100.jpg", System.Drawing.Imaging.ImageFormat.Png);
+            }
+            Color pixel = Color.Empty;
+            try
+            {
+                Ui.Run(() => Ui.Main("ApiContact", "me"), page =>
+                {
+                    shown = Ui.Field<Label>(page, "labelFriendName").Text;
+                    var strip = ((FacebookUtil.FbTab_Forms.FbApiContactPage)page).myPictureDisplay;
+                    pixel = ((Bitmap)Ui.Field<PictureBox>(strip, "pictureBoxMid").Image).GetPixel(4, 4);
+                    page.Close();
+                });
+            }
+            finally { File.Delete("/Windows/FBContacts/100.jpg"); }
+            Assert.Equal("Ann Owner", shown);
+            Assert.Equal(Color.Red.ToArgb(), pixel.ToArgb());
         }
 
         [Fact]
@@ -131,6 +157,11 @@ namespace Tests
             SignIn();
             Ui.Run(() => Ui.Main("GraphApi"), form =>
             {
+                var permissions = Ui.Field<ComboBox>(form, "comboPermissions");
+                permissions.SelectedItem = "FAVS";
+                permissions.SelectedItem = "email";
+                Assert.Equal("&scope=publish_stream,offline_access,email,", Ui.Field<TextBox>(form, "textPermissions").Text);
+
                 Ui.Press(form, "buttonUpdateFriends");
                 Assert.Equal(new object[] { "Ben Friend", "Cat Friend", " Me" }, Ui.Field<ComboBox>(form, "comboFriends").Items.Cast<object>());
                 Assert.Equal(3, Ui.Field<ComboBox>(form, "comboUser").Items.Count);
@@ -145,6 +176,9 @@ namespace Tests
                 comment.Text = "Brr";
                 Ui.Press(form, "buttonAddComment");
                 Assert.Contains("\"id\"", Ui.Field<TextBox>(form, "textError").Text);
+                // Comment shows the stored page again and locks the box.
+                Assert.Equal("Ann Owner: Looks cold", comment.Text);
+                Assert.False(Ui.Field<Button>(form, "buttonPost").Enabled);
                 edit.CheckState = CheckState.Checked;
                 comment.Text = "Hello Ben";
                 Ui.Press(form, "buttonPost");

@@ -70,6 +70,8 @@ namespace Tests
                 Tap(page, "senseSubPageShortcuts");
                 Assert.Equal(new[] { "A", "B" }, Enumerable.Range(0, combo.Items.Count).Select(i => combo.Items[i].Text));
                 Assert.Equal(1, combo.SelectedIndex);
+                Assert.True(Item<SensePanelItem>(page, "textAppCommand").Visible);
+                Assert.Equal(@"\b.exe ", Item<SensePanelItem>(page, "textAppCommand").SecondaryText);
 
                 Tap(page, "senseSubPageAddApp");
                 Item<SensePanelTextboxItem>(page, "textBoxName00").Text = "C";
@@ -171,7 +173,7 @@ namespace Tests
         }
 
         [Fact]
-        public void BackWithUnsavedChangesAsksAndSavesOnlyOnYes()
+        public void BackWithUnsavedChangesAsksToDiscard()
         {
             Action<Form> changeAndLeave = page =>
             {
@@ -180,10 +182,14 @@ namespace Tests
                 Ui.Click(page, "menuExit");
                 Ui.Click(page, "menuExit");
             };
-            Ui.Run(() => Ui.Main("Setting"), changeAndLeave, Ui.Answer(DialogResult.No));
+            Ui.Run(() => Ui.Main("Setting"), changeAndLeave, Ui.Answer(DialogResult.Yes));
             Assert.Null(Manila.GetValue("Facebook.ConnectionSetting"));
 
-            Ui.Run(() => Ui.Main("Setting"), changeAndLeave, Ui.Answer(DialogResult.Yes));
+            Ui.Run(() => Ui.Main("Setting"), changeAndLeave, Ui.Answer(DialogResult.No), page =>
+            {
+                Assert.True(page.Visible);
+                Ui.Click(page, "menuApply");
+            });
             Assert.Equal(2, Manila.GetValue("Facebook.ConnectionSetting"));
         }
 
@@ -205,26 +211,65 @@ namespace Tests
                 Ui.Click(page, "menuExit");
             });
         }
+
+        [Fact]
+        public void FacebookApiOpensTheSignInPageOutsideAndIgnoresAnEmptyClipboard()
+        {
+            // An xdg-open first on PATH that records the address it is handed.
+            string bin = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xdg-open-test");
+            string opened = System.IO.Path.Combine(bin, "opened");
+            System.IO.Directory.CreateDirectory(bin);
+            System.IO.File.Delete(opened);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + System.IO.Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            Clipboard.Clear();
+            try
+            {
+                Ui.Run(() => Ui.Main("Setting"), page =>
+                {
+                    Tap(page, "senseSubPageFacebookApi");
+                    Item<SensePanelComboItem>(page, "comboAuthMethod").SelectedIndex = 1;
+                    Tap(page, "buttonPasteAccessCode");
+                    Assert.Equal("\r\n", Item<SensePanelItem>(page, "textAuthAccessCode").SecondaryText);
+                    Tap(page, "buttonAuthBrowser");
+                    Ui.Click(page, "menuExit");
+                    Ui.Click(page, "menuExit");
+                });
+                for (int i = 0; i < 50 && !System.IO.File.Exists(opened); i++)
+                    System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(100);
+                Assert.StartsWith("http://127.0.0.1:18431/dialog/oauth?client_id=", System.IO.File.ReadAllText(opened));
+                Assert.Equal("tok1", Manila.GetValue("Facebook.AccessToken"));
+            }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+        }
     }
 
     /// <summary>The older tabbed settings page and its launch page.</summary>
     public class OldSettingsTests : DeviceTest
     {
         [Fact]
-        public void LoadsTheKeysAddsAShortcutAndAppliesOnYes()
+        public void LoadsTheKeysAddsAndDeletesShortcutsAndAppliesOnYes()
         {
             Manila.SetValue("Facebook.AccessToken", "tok1");
             Manila.SetValue("Facebook.AutoUpdateInterval", 15);
+            Manila.SetValue("Facebook.ConnectionSetting", 2);
+            Manila.SetValue("Facebook.LaunchWeb0", "http://example.org/");
+            Manila.SetValue("Facebook.LaunchWebName0", "Example");
             Ui.Run(() => Ui.Main("OldSetting"), page =>
             {
                 Assert.True(Ui.Field<CheckBox>(page, "checkAutoUpdate").Checked);
                 Assert.Equal(15, Ui.Field<NumericUpDown>(page, "numericUpdateInterval").Value);
+                Assert.True(Ui.Field<CheckBox>(page, "checkRoaming").Checked);
+                Assert.Null(Ui.Field<ComboBox>(page, "comboLanguage").SelectedItem);
                 Ui.Field<CheckBox>(page, "checkAdvSettings").CheckState = CheckState.Checked;
+                Ui.Press(page, "buttonDeleteWeb");
                 Ui.Press(page, "buttonAddApp");
                 Assert.Equal("Mail", Ui.Field<ComboBox>(page, "comboSelApp").SelectedItem);
-                Ui.Field<ComboBox>(page, "comboLanguage").SelectedIndex = 1;
                 Ui.Click(page, "menuApply");
-            }, launch =>
+            }, Ui.Answer(DialogResult.Yes), launch =>
             {
                 Assert.IsType<SettingsLaunchPage>(launch);
                 Ui.Field<TextBox>(launch, "textBoxName").Text = "Mail";
@@ -235,7 +280,9 @@ namespace Tests
             Assert.Equal("Mail", Manila.GetValue("Facebook.LaunchAppName0"));
             Assert.Equal(@"\Windows\mail.exe", Manila.GetValue("Facebook.LaunchApp0"));
             Assert.Equal(0, Manila.GetValue("Facebook.LaunchAppSel"));
-            Assert.Equal("en-us", LangApi.GetLocale());
+            Assert.Null(Manila.GetValue("Facebook.LaunchWeb0"));
+            Assert.Equal(2, Manila.GetValue("Facebook.ConnectionSetting"));
+            Assert.Equal("", LangApi.GetLocale());
         }
 
         [Fact]
