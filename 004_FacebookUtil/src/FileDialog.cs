@@ -188,7 +188,7 @@ namespace FacebookUtil
             {
                 string retVal;
                 // Returns the directory of the running assembly, with a trailing backslash.
-                FileInfo fi = new FileInfo(Assembly.GetExecutingAssembly().Location.Replace('/', '\\'));
+                FileInfo fi = new FileInfo(Assembly.GetExecutingAssembly().Location);
                 retVal = fi.DirectoryName.Replace('/', '\\');
                 if (!retVal.EndsWith("\\"))
                     retVal += "\\";

@@ -65,7 +65,7 @@ namespace OpenNETCF.Windows.Forms
             try { url = new Uri(address.StartsWith("about:") || address.Contains("://") ? address : "http://" + address); }
             catch (UriFormatException ex)
             {
-                Show("<title>" + ex.Message + "</title>", address);
+                ShowPage("<title>" + ex.Message + "</title>", address);
                 return;
             }
             if (_url != null)
@@ -103,13 +103,13 @@ namespace OpenNETCF.Windows.Forms
             {
                 page = "<title>" + ex.Message + "</title>";
             }
-            Show(page, url.ToString());
+            ShowPage(page, url.ToString());
             if (DocumentCompleted != null)
                 DocumentCompleted(this, new WebBrowserDocumentCompletedEventArgs(url));
         }
 
         /// <summary>Shows the page's text and takes the title from it, or else from the address.</summary>
-        private void Show(string page, string address)
+        private void ShowPage(string page, string address)
         {
             Match title = Regex.Match(page, "<title>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             _view.Text = Regex.Replace(page, "<[^>]*>", "").Trim();
