@@ -213,7 +213,7 @@ namespace Tests
         }
 
         [Fact]
-        public void FacebookApiOpensTheSignInPageOutsideAndIgnoresAnEmptyClipboard()
+        public void FacebookApiOpensTheSignInPageOutsideAndRefusesAnEmptyClipboard()
         {
             // An xdg-open first on PATH that records the address it is handed.
             string bin = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xdg-open-test");
@@ -225,6 +225,7 @@ namespace Tests
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             Clipboard.Clear();
+            string said = null;
             try
             {
                 Ui.Run(() => Ui.Main("Setting"), page =>
@@ -236,7 +237,8 @@ namespace Tests
                     Tap(page, "buttonAuthBrowser");
                     Ui.Click(page, "menuExit");
                     Ui.Click(page, "menuExit");
-                });
+                }, Ui.Answer(DialogResult.OK, text => said = text));
+                Assert.Equal("IDS_AUTH_FAILED", said);
                 for (int i = 0; i < 50 && !System.IO.File.Exists(opened); i++)
                     System.Threading.Thread.Sleep(100);
                 System.Threading.Thread.Sleep(100);

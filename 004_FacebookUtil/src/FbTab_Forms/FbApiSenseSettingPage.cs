@@ -1545,10 +1545,7 @@ namespace FacebookUtil.FbTab_Forms
 		private void buttonPasteAccessCode_OnClick(object Sender)
 		{
 			IDataObject iData = Clipboard.GetDataObject();
-			if (iData == null) {
-				return;
-			}
-			if (iData.GetDataPresent(DataFormats.Text)) {
+			if (iData != null && iData.GetDataPresent(DataFormats.Text)) {
 				string tmpToken = (string)iData.GetData(DataFormats.Text);
 				// Keeps only the text after the last '=', so pasting "...?code=abc123" stores
 				// "abc123". Text with no '=' is used whole.
