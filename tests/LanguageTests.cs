@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Facebook.ApiLang;
@@ -18,6 +19,10 @@ namespace Tests
         {
             string xml = "<xliff><file><body><trans-unit id=\"" + id + "\"><target>" + text + "</target></trans-unit>"
                 + "<trans-unit id=\"IDS_OTHER\"><target>Andere</target></trans-unit></body></file></xliff>";
+            // The program leaves its language readers open until they are collected, and MONO_IOMAP can
+            // map both names below onto a file an earlier test read: close those readers first.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Directory.CreateDirectory("/Windows");
             Directory.CreateDirectory("/windows");
             File.WriteAllText("/Windows/" + name.ToLower(), xml);
