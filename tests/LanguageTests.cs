@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Windows.Forms;
 using Facebook.ApiLang;
@@ -19,10 +18,6 @@ namespace Tests
         {
             string xml = "<xliff><file><body><trans-unit id=\"" + id + "\"><target>" + text + "</target></trans-unit>"
                 + "<trans-unit id=\"IDS_OTHER\"><target>Andere</target></trans-unit></body></file></xliff>";
-            // The program leaves its language readers open until they are collected, and MONO_IOMAP can
-            // map both names below onto a file an earlier test read: close those readers first.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             Directory.CreateDirectory("/Windows");
             Directory.CreateDirectory("/windows");
             File.WriteAllText("/Windows/" + name.ToLower(), xml);
@@ -33,6 +28,10 @@ namespace Tests
         {
             File.Delete("/Windows/" + name.ToLower());
             File.Delete("/windows/" + name);
+            // MONO_IOMAP writes "/windows/" + name into /Windows when /Windows is listed first, but
+            // deletes only exact paths: left there, the next test would rewrite a file that a
+            // language reader the program never closes may still hold.
+            File.Delete("/Windows/" + name);
         }
 
         [Fact]
