@@ -21,7 +21,6 @@ namespace FacebookServer
         private readonly HashSet<string> codes = new HashSet<string>();
         private readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
         private readonly Random random = new Random();
-        private string lastCode = "";
         private int nextId = 1;
 
         public Server(string dataFile)
@@ -92,14 +91,14 @@ namespace FacebookServer
 
             if (route == "dialog/oauth")
             {
-                lastCode = "code" + random.Next(100000, 999999);
-                codes.Add(lastCode);
-                context.Response.Redirect(query["redirect_uri"] + "?code=" + lastCode);
+                string code = "code" + random.Next(100000, 999999);
+                codes.Add(code);
+                context.Response.Redirect(query["redirect_uri"] + "?code=" + code);
                 status = 302;
                 return "";
             }
             if (route == "connect/login_success.html")
-                return "&code=" + (query["code"] ?? lastCode);
+                return "<html><body>Success</body></html>";
             if (route == "oauth/access_token")
             {
                 string code = query["code"];

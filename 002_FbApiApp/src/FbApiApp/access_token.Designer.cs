@@ -124,6 +124,7 @@ namespace FbApiApp
             {
                 token_text = permissionsKey.GetValue("Facebook.AccessToken", string.Empty).ToString();
                 permissionsSaved = permissionsKey.GetValue("Facebook.AccessTokenPermission", string.Empty).ToString();
+                permissionsKey.Close();
 
                 if (token_text == string.Empty)
                 {
@@ -245,7 +246,7 @@ namespace FbApiApp
                     sr = s.ReadToEnd();
                 }
 
-                this.access_code = sr;
+                this.access_code = "&" + resp.ResponseUri.Query.Remove(0, 1);
                 return true;
             }
             catch (System.Exception)
