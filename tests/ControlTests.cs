@@ -37,6 +37,15 @@ namespace Tests
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(Path.Combine(folder, "tool.exe"), dialog.Filename.Replace('\\', '/'));
             Assert.Equal(deviceFolder, Manila.GetValue("Facebook.FileDialogLastPath"));
+
+            // Execute without a mode picks a file too, from every file.
+            dialog = new FacebookUtil.FileDialog();
+            Ui.Run(() => result = dialog.Execute(), page =>
+            {
+                Ui.TapAt(Ui.Field<SenseListControl>(page, "listControl"), 20, 125);
+                Ui.Field<MenuItem>(page, "mnuSelect").PerformClick();
+            });
+            Assert.Equal(Path.Combine(folder, "notes.txt"), dialog.Filename.Replace('\\', '/'));
         }
 
         [Fact]
@@ -65,6 +74,15 @@ namespace Tests
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(deviceFolder + "apps\\", dialog.Filename);
             Assert.Equal(deviceFolder + "apps\\", Manila.GetValue("Facebook.FileDialogLastPath"));
+
+            // The same dialog, used again to pick a file, lists the files again.
+            File.WriteAllText(Path.Combine(folder, "apps", "tool.exe"), "");
+            Ui.Run(() => result = dialog.Execute(true), page =>
+            {
+                Ui.TapAt(Ui.Field<SenseListControl>(page, "listControl"), 20, 125);
+                Ui.Field<MenuItem>(page, "mnuSelect").PerformClick();
+            });
+            Assert.Equal(Path.Combine(folder, "apps", "tool.exe"), dialog.Filename.Replace('\\', '/'));
         }
 
         [Fact]

@@ -48,7 +48,7 @@ namespace Tests
 
             var later = new FbApi();
             Assert.True(later.token_valid);
-            Assert.Equal(new[] { "Ben Friend", "Cat Friend" }, later.FriendsList("me").Select(f => f.name));
+            Assert.Equal(new[] { "Ben Friend", "Cat Friend", "Dan Friend" }, later.FriendsList("me").Select(f => f.name));
 
             FbApi preAuthorised = null;
             Ui.Run(() => preAuthorised = new FbApi("&scope=read_stream", "touch", "", FbApiApp.access_token.AuthMethod.preAuth));
@@ -70,17 +70,17 @@ namespace Tests
             Ui.Run(() => Ui.Main("ApiStatus"), page =>
             {
                 Assert.Equal("old status", Ui.Field<SensePanelTextboxItem>(page, "textStatus").Text);
-                Share(page, "Gone fishing");
+                Share(page, "Gone fishing + 100% sure");
             });
-            Assert.Equal("Gone fishing", FacebookSdk.GetValue("Status"));
-            Assert.Equal("Gone fishing", Manila.GetValue("Facebook.MyStatus"));
-            Assert.Equal("Gone fishing", new FbApi().GetStatusFeed("me", true).data[0].message);
+            Assert.Equal("Gone fishing + 100% sure", FacebookSdk.GetValue("Status"));
+            Assert.Equal("Gone fishing + 100% sure", Manila.GetValue("Facebook.MyStatus"));
+            Assert.Equal("Gone fishing + 100% sure", new FbApi().GetStatusFeed("me", true).data[0].message);
 
             Manila.SetValue("Facebook.AccessToken", "notissued");
             string said = null;
             Ui.Run(() => Ui.Main("ApiStatus"), page => Share(page, "Lost"), Ui.Answer(DialogResult.OK, text => said = text), page => page.Close());
             Assert.Equal("IDS_STATUS_FAILED", said);
-            Assert.Equal("Gone fishing", FacebookSdk.GetValue("Status"));
+            Assert.Equal("Gone fishing + 100% sure", FacebookSdk.GetValue("Status"));
         }
 
         private static void Share(Form page, string status)
@@ -155,6 +155,9 @@ namespace Tests
         public void GraphApiFormReadsFriendsAndFeedsAndPostsCommentsAndLikes()
         {
             SignIn();
+            // Ben has three statuses on his wall, Cat one and Dan none.
+            new FbApi().FbApi_AddPost("200", "Ben is back");
+            new FbApi().FbApi_AddPost("200", "Ben goes out");
             Ui.Run(() => Ui.Main("GraphApi"), form =>
             {
                 var permissions = Ui.Field<ComboBox>(form, "comboPermissions");
@@ -163,28 +166,50 @@ namespace Tests
                 Assert.Equal("&scope=publish_stream,offline_access,email,", Ui.Field<TextBox>(form, "textPermissions").Text);
 
                 Ui.Press(form, "buttonUpdateFriends");
-                Assert.Equal(new object[] { "Ben Friend", "Cat Friend", " Me" }, Ui.Field<ComboBox>(form, "comboFriends").Items.Cast<object>());
-                Assert.Equal(3, Ui.Field<ComboBox>(form, "comboUser").Items.Count);
+                var friends = Ui.Field<ComboBox>(form, "comboFriends");
+                Assert.Equal(new object[] { "Ben Friend", "Cat Friend", "Dan Friend", " Me" }, friends.Items.Cast<object>());
+                Assert.Equal(4, Ui.Field<ComboBox>(form, "comboUser").Items.Count);
 
-                Ui.Field<ComboBox>(form, "comboFriends").SelectedIndex = 0;
-                Assert.Equal("Ben Friend: Ben at the lake", Ui.Field<TextBox>(form, "textStatus").Text);
-                Assert.Equal("Ann Owner: Looks cold", Ui.Field<TextBox>(form, "textComment").Text);
-
+                var selectStatus = Ui.Field<NumericUpDown>(form, "numSelectStatus");
                 var comment = Ui.Field<TextBox>(form, "textComment");
                 var edit = Ui.Field<CheckBox>(form, "checkEdit");
+                friends.SelectedIndex = 0;
+                Assert.Equal("Ann Owner: Ben goes out", Ui.Field<TextBox>(form, "textStatus").Text);
+                selectStatus.Value = 2;
+
+                // Dan's feed has no status: nothing is shown, and the status number, Comment and
+                // Like have nothing to act on.
+                friends.SelectedIndex = 2;
+                Assert.Equal("", Ui.Field<TextBox>(form, "textStatus").Text);
+                selectStatus.Value = 1;
                 edit.CheckState = CheckState.Checked;
-                comment.Text = "Brr";
+                comment.Text = "Too early";
+                Ui.Press(form, "buttonAddComment");
+                Ui.Press(form, "buttonLike");
+                Assert.True(Ui.Field<Button>(form, "buttonAddComment").Enabled);
+                edit.CheckState = CheckState.Unchecked;
+
+                friends.SelectedIndex = 0;
+                selectStatus.Value = 2;
+                Assert.Equal("Ben Friend: Ben at the lake", Ui.Field<TextBox>(form, "textStatus").Text);
+                Assert.Equal("Ann Owner: Looks cold", comment.Text);
+                edit.CheckState = CheckState.Checked;
+                comment.Text = "Brr +1";
                 Ui.Press(form, "buttonAddComment");
                 Assert.Contains("\"id\"", Ui.Field<TextBox>(form, "textError").Text);
                 // Comment shows the stored page again and locks the box.
                 Assert.Equal("Ann Owner: Looks cold", comment.Text);
                 Assert.False(Ui.Field<Button>(form, "buttonPost").Enabled);
                 edit.CheckState = CheckState.Checked;
-                comment.Text = "Hello Ben";
+                comment.Text = "Hello + Ben";
                 Ui.Press(form, "buttonPost");
                 Assert.Contains("\"id\"", Ui.Field<TextBox>(form, "textError").Text);
                 Ui.Press(form, "buttonLike");
                 Assert.Equal("true", Ui.Field<TextBox>(form, "textError").Text);
+
+                // A friend with fewer statuses starts at the first.
+                friends.SelectedIndex = 1;
+                Assert.Equal("Cat Friend: Cat reads a book", Ui.Field<TextBox>(form, "textStatus").Text);
 
                 Ui.Field<TextBox>(form, "textID").Text = "me";
                 Ui.Field<TextBox>(form, "textRequestUrl").Text = "/friends";
@@ -196,9 +221,9 @@ namespace Tests
             });
 
             var feed = new FbApi().GetStatusFeed("200", true).data;
-            Assert.Equal("Hello Ben", feed[0].message);
+            Assert.Equal("Hello + Ben", feed[0].message);
             var lake = feed.Single(p => p.id == "200_1");
-            Assert.Equal("Brr", lake.comments.data.Last().message);
+            Assert.Equal("Brr +1", lake.comments.data.Last().message);
             Assert.Equal("1", lake.likes);
             string saved = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "me_friends_API.txt");
             Assert.StartsWith("/friends", File.ReadAllText(saved));

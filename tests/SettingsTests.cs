@@ -95,6 +95,18 @@ namespace Tests
             Assert.Equal(@"\c.exe", Manila.GetValue("Facebook.LaunchApp1"));
             Assert.Null(Manila.GetValue("Facebook.LaunchApp2"));
             Assert.Equal(0, Manila.GetValue("Facebook.LaunchAppSel"));
+
+            // A stored selection that names no entry selects the first, so Delete has a target.
+            Manila.SetValue("Facebook.LaunchAppSel", 9);
+            Ui.Run(() => Ui.Main("Setting"), page =>
+            {
+                Tap(page, "senseSubPageShortcuts");
+                Assert.Equal(0, Item<SensePanelComboItem>(page, "comboSelApp").SelectedIndex);
+                Tap(page, "buttonDeleteApp");
+                BackAndApply(page);
+            }, Ui.Answer(DialogResult.Yes));
+            Assert.Equal("C", Manila.GetValue("Facebook.LaunchAppName0"));
+            Assert.Null(Manila.GetValue("Facebook.LaunchApp1"));
         }
 
         [Fact]
@@ -260,6 +272,7 @@ namespace Tests
             Manila.SetValue("Facebook.ConnectionSetting", 2);
             Manila.SetValue("Facebook.LaunchWeb0", "http://example.org/");
             Manila.SetValue("Facebook.LaunchWebName0", "Example");
+            Manila.SetValue("Facebook.LaunchWebSel", 4);
             Ui.Run(() => Ui.Main("OldSetting"), page =>
             {
                 Assert.True(Ui.Field<CheckBox>(page, "checkAutoUpdate").Checked);
@@ -285,6 +298,21 @@ namespace Tests
             Assert.Null(Manila.GetValue("Facebook.LaunchWeb0"));
             Assert.Equal(2, Manila.GetValue("Facebook.ConnectionSetting"));
             Assert.Equal("", LangApi.GetLocale());
+
+            // With no settings key yet, a shortcut can still be added and applied.
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\HTC\Manila");
+            Ui.Run(() => Ui.Main("OldSetting"), page =>
+            {
+                Ui.Field<CheckBox>(page, "checkAdvSettings").CheckState = CheckState.Checked;
+                Ui.Press(page, "buttonAddApp");
+                Ui.Click(page, "menuApply");
+            }, launch =>
+            {
+                Ui.Field<TextBox>(launch, "textBoxName").Text = "Mail";
+                Ui.Field<TextBox>(launch, "textBoxPath").Text = @"\Windows\mail.exe";
+                Ui.Click(launch, "menuApply");
+            }, Ui.Answer(DialogResult.Yes));
+            Assert.Equal("Mail", Manila.GetValue("Facebook.LaunchAppName0"));
         }
 
         [Fact]

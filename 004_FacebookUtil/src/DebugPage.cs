@@ -20,6 +20,9 @@ namespace FacebookUtil
         {            
             textAppArg.Visible = true; 
             textDash.Visible = true;
+            // Only the contact mode takes a second argument.
+            textDash2.Visible = false;
+            textAppArg2.Text = "";
 
             switch (comboBoxDebugSelection.SelectedIndex) {
                 case 0:

@@ -10,7 +10,7 @@ namespace FacebookUtil
         /// </summary>
         private void buttonAddComment_Click(object sender, EventArgs e)
         {
-            if (this.textComment.Text == "")
+            if (this.textComment.Text == "" || myStatusList == null)
             {
                 return;
             }
@@ -43,6 +43,7 @@ namespace FacebookUtil
 
         private void buttonLike_Click(object sender, EventArgs e)
         {
+            if (myStatusList == null) return;
             // Stays disabled until the next page display re-enables it.
             this.buttonLike.Enabled = false;
             String status_id = myStatusList.data[(int)numSelectStatus.Value].id;

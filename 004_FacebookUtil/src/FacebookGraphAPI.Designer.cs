@@ -272,7 +272,7 @@ namespace FacebookUtil
             this.comboPermissions.Items.Add("user_videos");
             this.comboPermissions.Items.Add("friends_videos");
             this.comboPermissions.Items.Add("user_website");
-            this.comboPermissions.Items.Add("frends_website");
+            this.comboPermissions.Items.Add("friends_website");
             this.comboPermissions.Items.Add("user_work_history");
             this.comboPermissions.Items.Add("friends_work_history");
             this.comboPermissions.Items.Add("read_friendlists");

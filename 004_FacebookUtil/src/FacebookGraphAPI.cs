@@ -452,9 +452,9 @@ namespace FacebookUtil
         {
             if (statusList != null)
             {
-                if (this.numSelectStatus.Value > statusList.data.Count)
+                if (this.numSelectStatus.Value > statusList.data.Count - 1)
                 {
-                    this.numSelectStatus.Value = statusList.data.Count;
+                    this.numSelectStatus.Value = statusList.data.Count - 1;
                 }
 
                 this.numSelectStatus.Maximum = (statusList.data.Count - 1);
@@ -536,6 +536,7 @@ namespace FacebookUtil
         /// </summary>
         private void numSelectStatus_ValueChanged(object sender, EventArgs e)
         {
+            if (myStatusList == null) return;
             this.numSelectComment.Value = 0;
             updateNumSelectComment(myStatusList.data[(int)numSelectStatus.Value]);
             displayStatusDataPage(myStatusList.data[(int)numSelectStatus.Value]);
@@ -543,6 +544,7 @@ namespace FacebookUtil
 
         private void numSelectComment_ValueChanged(object sender, EventArgs e)
         {
+            if (myStatusList == null) return;
             displayStatusDataPage(myStatusList.data[(int)numSelectStatus.Value]);
         }
 

@@ -249,9 +249,9 @@ namespace FacebookUtil
 
 		public string FbApi_UpdateStatus(string newStatus)
 		{
-			// An unescaped & would end the message and start a new form field, so it is sent as
-			// %26.
-			newStatus = newStatus.Replace("&", "%26");
+			// Percent-encoded, so &, + and % reach the server as typed instead of ending or
+			// changing the form field.
+			newStatus = Uri.EscapeDataString(newStatus);
 			string url = CSTR_graph_url + "Me/feed";
 			string parameters = "message=" + newStatus;
 			// token_text goes in as its own field after &, the same way it is appended to query
@@ -273,7 +273,7 @@ namespace FacebookUtil
 
 		public string FbApi_AddComment(string postid, string newComment)
 		{
-			newComment = newComment.Replace("&", "%26");
+			newComment = Uri.EscapeDataString(newComment);
 			string url = CSTR_graph_url + postid + "/comments";
 			string parameters = "message=" + newComment;
 			parameters = parameters + "&" + myAccessToken.token_text;
@@ -284,7 +284,7 @@ namespace FacebookUtil
 
 		public string FbApi_AddPost(string userid, string newmessage)
 		{
-			newmessage = newmessage.Replace("&", "%26");
+			newmessage = Uri.EscapeDataString(newmessage);
 			string url = CSTR_graph_url + userid + "/feed";
 			string parameters = "message=" + newmessage;
 			parameters = parameters + "&" + myAccessToken.token_text;
@@ -417,7 +417,9 @@ namespace FacebookUtil
 			if (response != "")
 			{
 				apiResponse = response;
-				return convertJsonStatusFeed(response);
+				// A feed with no updates is returned as null too, since callers show data[0].
+				FbStatusUpdateList feed = convertJsonStatusFeed(response);
+				if (feed.data.Count > 0) return feed;
 			}
 			return null;
 

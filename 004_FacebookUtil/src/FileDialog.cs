@@ -151,10 +151,11 @@ namespace FacebookUtil
         }
 
         /// <summary>
-        /// Leaves selectFiles unchanged, so it keeps the mode of any earlier Execute call.
+        /// Picks a file, as its header says.
         /// </summary>
         public DialogResult Execute()
         {
+            selectFiles = true;
             header.Text = Locale.GetString("IDS_SELECT_FILE");
             GetFolderInformation();
             return ShowDialog();
@@ -166,6 +167,8 @@ namespace FacebookUtil
             if (selectFiles)
             {
                 header.Text = Locale.GetString("IDS_SELECT_FILE");
+                // A pattern cleared by an earlier folder-mode call would list no files.
+                if (Filter == "") Filter = "*.*";
             }
             else
             {

@@ -45,7 +45,7 @@ namespace FacebookUtil
                 if (null == regMFBSDKStatus)
                     return;
 
-                string MyStatus = regMFBSDKStatus.GetValue("Status").ToString();
+                string MyStatus = regMFBSDKStatus.GetValue("Status", string.Empty).ToString();
 
                 regMFBSDKStatus.Close();
 

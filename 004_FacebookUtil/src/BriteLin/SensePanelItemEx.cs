@@ -112,13 +112,13 @@ namespace BriteLin
                 // draws nothing.
                 if (_selectedWithCheckbox)
                 {
-                    Bitmap image_checkbox_selected = new Bitmap(path_checkbox_selected_image);
-                    g.DrawImage(image_checkbox_selected, ClientRectangle.Left, ClientRectangle.Top);
+                    using (Bitmap image_checkbox_selected = new Bitmap(path_checkbox_selected_image))
+                        g.DrawImage(image_checkbox_selected, ClientRectangle.Left, ClientRectangle.Top);
                 }
                 else
                 {
-                    Bitmap image_selected = new Bitmap(path_selected_image);
-                    g.DrawImage(image_selected, ClientRectangle.Left, ClientRectangle.Top);
+                    using (Bitmap image_selected = new Bitmap(path_selected_image))
+                        g.DrawImage(image_selected, ClientRectangle.Left, ClientRectangle.Top);
                 }
             }
             

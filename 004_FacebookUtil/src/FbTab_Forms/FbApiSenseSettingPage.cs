@@ -931,6 +931,7 @@ namespace FacebookUtil.FbTab_Forms
 				if (readFail) {
 					populateLaunchDropdown(launchListApp, comboSelApp, launchSelectedKeyApp);
 				}
+				regkeySet.Close();
 			}
 		}
 
@@ -1011,11 +1012,14 @@ namespace FacebookUtil.FbTab_Forms
 				comboSel.Items.Add(new SensePanelComboItem.Item(item.name, item.keyIndex));
 
 				// The match is against the registry suffix (keyIndex), not the list position. If
-				// no entry matches, the combo keeps no selection.
+				// no entry matches, the first is selected, so Edit and Delete have a target.
 				if (launchSelectedKey == item.keyIndex) {
 					comboSel.SelectedIndex = itemIndex;
 				}
 				itemIndex++;
+			}
+			if (comboSel.SelectedIndex == -1 && comboSel.Items.Count >= 1) {
+				comboSel.SelectedIndex = 0;
 			}
 		}
 

@@ -147,7 +147,7 @@ namespace FacebookUtil.FbTab_Forms
                         // This is how far the box's bottom extends past the visible area.
                         _sipOffset = Math.Abs(sip.VisibleDesktop.Height - rect.Bottom);
                         _sipSaved = textStatus.Height;
-                        textStatus.Height = _sipOffset - senseHeader.Height;
+                        textStatus.Height = _sipSaved - _sipOffset;
                     }
                 }
             }

@@ -331,7 +331,7 @@ namespace FacebookUtil.FbTab_Forms
             this.comboDisplayType.Items.Add("Desktop - Normal");
             this.comboDisplayType.Items.Add("Desktop - PopUp");
             this.comboDisplayType.Items.Add("Mobile - WAP");
-            this.comboDisplayType.Items.Add("Mobile - WAP");
+            this.comboDisplayType.Items.Add("Mobile - Touch");
             this.comboDisplayType.Location = new System.Drawing.Point(11, 43);
             this.comboDisplayType.Name = "comboDisplayType";
             this.comboDisplayType.Size = new System.Drawing.Size(217, 26);

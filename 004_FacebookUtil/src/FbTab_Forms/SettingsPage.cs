@@ -56,8 +56,8 @@ namespace FacebookUtil.FbTab_Forms
             /// </summary>
             public int keyIndex;
         }
-        private List<LaunchType> launchListApp;
-        private List<LaunchType> launchListWeb;
+        private List<LaunchType> launchListApp = new List<LaunchType>();
+        private List<LaunchType> launchListWeb = new List<LaunchType>();
         private LangApi Locale;
 
 
@@ -349,6 +349,11 @@ namespace FacebookUtil.FbTab_Forms
                     comboSel.SelectedIndex = dropIndex;
                 }
                 dropIndex++;
+            }
+            // If no entry matches, the first is selected, so Edit and Delete have a target.
+            if (comboSel.SelectedIndex == -1 && comboSel.Items.Count >= 1)
+            {
+                comboSel.SelectedIndex = 0;
             }
         }
 

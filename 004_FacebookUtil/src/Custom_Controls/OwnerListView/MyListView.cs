@@ -60,8 +60,9 @@ namespace FacebookUtil.Custom_Controls.OwnerListView
 			{
 				// The separator under each row stops short of the scroll bar when it shows, and
 				// otherwise ends 2 px before the right edge.
-				gOffScreen.DrawLine(new Pen(Color.DarkGray), 1, top + this.ItemHeight,
-					this.ClientSize.Width - (VScrollBar.Visible ? VScrollBar.Width : 2), top + this.ItemHeight);
+				using (Pen separator = new Pen(Color.DarkGray))
+					gOffScreen.DrawLine(separator, 1, top + this.ItemHeight,
+						this.ClientSize.Width - (VScrollBar.Visible ? VScrollBar.Width : 2), top + this.ItemHeight);
 
 				// Items of any other type get only the separator.
 				if (Items[i] is StatusMessage)
@@ -93,9 +94,11 @@ namespace FacebookUtil.Custom_Controls.OwnerListView
 
 			gOffScreen.DrawImage(personPhoto, destRect, 0, 0, personPhoto.Width, personPhoto.Height, GraphicsUnit.Pixel, (System.Drawing.Imaging.ImageAttributes)imageAttribs);
 
-			gOffScreen.DrawString(lvi.sender, normFont, new SolidBrush(fore), Column2Left, itemTop);
-			gOffScreen.DrawString(lvi.subject, normFont, new SolidBrush(fore), Column2Left, (itemTop + ItemHeight / 2));
+			SolidBrush foreBrush = new SolidBrush(fore);
+			gOffScreen.DrawString(lvi.sender, normFont, foreBrush, Column2Left, itemTop);
+			gOffScreen.DrawString(lvi.subject, normFont, foreBrush, Column2Left, (itemTop + ItemHeight / 2));
             
+			foreBrush.Dispose();
 			normFont.Dispose();
 			personPhoto.Dispose();
 		}
@@ -124,9 +127,11 @@ namespace FacebookUtil.Custom_Controls.OwnerListView
 			gOffScreen.DrawImage(personPhoto, destRect, 0, 0, personPhoto.Width, personPhoto.Height, GraphicsUnit.Pixel, (System.Drawing.Imaging.ImageAttributes)imageAttribs);
 
 			// The name goes on the first half of the row and the message on the second.
-			gOffScreen.DrawString(lvi.UserName, normFont, new SolidBrush(fore), Column2Left, itemTop);
-			gOffScreen.DrawString(lvi.Message, normFont, new SolidBrush(fore), Column2Left, (itemTop + ItemHeight / 2));
+			SolidBrush foreBrush = new SolidBrush(fore);
+			gOffScreen.DrawString(lvi.UserName, normFont, foreBrush, Column2Left, itemTop);
+			gOffScreen.DrawString(lvi.Message, normFont, foreBrush, Column2Left, (itemTop + ItemHeight / 2));
 
+			foreBrush.Dispose();
 			normFont.Dispose();
 			personPhoto.Dispose();
 		}
