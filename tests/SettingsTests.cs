@@ -197,6 +197,15 @@ namespace Tests
             Ui.Run(() => Ui.Main("Setting"), changeAndLeave, Ui.Answer(DialogResult.Yes));
             Assert.Null(Manila.GetValue("Facebook.ConnectionSetting"));
 
+            // Closed other than by Back, the same question discards on Yes too.
+            Ui.Run(() => Ui.Main("Setting"), page =>
+            {
+                Tap(page, "senseSubPageDataConnections");
+                Tap(page, "checkRoaming");
+                page.Close();
+            }, Ui.Answer(DialogResult.Yes));
+            Assert.Null(Manila.GetValue("Facebook.ConnectionSetting"));
+
             Ui.Run(() => Ui.Main("Setting"), changeAndLeave, Ui.Answer(DialogResult.No), page =>
             {
                 Assert.True(page.Visible);

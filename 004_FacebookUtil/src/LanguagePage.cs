@@ -39,7 +39,7 @@ namespace FacebookUtil
                 List<string> txt = new List<string>();
 
                 XmlDocument doc = new XmlDocument();
-                doc.Load(sr);
+                using (sr) doc.Load(sr);
 
                 XmlNodeList nodeList = doc.GetElementsByTagName("trans-unit");
 

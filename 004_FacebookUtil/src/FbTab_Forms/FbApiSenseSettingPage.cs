@@ -949,6 +949,7 @@ namespace FacebookUtil.FbTab_Forms
 				if (readFail) {
 					populateLaunchDropdown(launchListWeb, comboSelWeb, launchSelectedKeyWeb);
 				}
+				regkeySet.Close();
 			}
 		}
 
@@ -1148,9 +1149,9 @@ namespace FacebookUtil.FbTab_Forms
 		private void AppExit_Click(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			if (settingsChanged) {
-				if (SenseMessageBox.Show(Locale.GetString("IDS_DIALOG_SETTINGS_DISCARD"), Locale.GetString("IDS_DIALOG_SETTINGS"), SenseMessageBoxButtons.YesNo) == DialogResult.Yes) {
-					// Yes runs saveSettings; a false result cancels the close and keeps the form
-					// open.
+				if (SenseMessageBox.Show(Locale.GetString("IDS_DIALOG_SETTINGS_DISCARD"), Locale.GetString("IDS_DIALOG_SETTINGS"), SenseMessageBoxButtons.YesNo) == DialogResult.No) {
+					// No keeps the changes and runs saveSettings; a false result cancels the close
+					// and keeps the form open. Yes discards them, as on Back.
 					if (saveSettings()) {
 						settingsChanged = false;
 						e.Cancel = false;

@@ -132,6 +132,12 @@ namespace FacebookUtil.Custom_Controls.AboutPanel
 
             Rectangle rect4 = new Rectangle(x, y, width, height);
             e.Graphics.DrawString(displayString, Arial_regular4_Italic, WhiteBrush, rect4);
+
+            Arial_regular10_Italic.Dispose();
+            Arial_regular4_Italic.Dispose();
+            Arial_regular8.Dispose();
+            WhiteBrush.Dispose();
+            bmpIcon.Dispose();
         }
 
         #region Public Events

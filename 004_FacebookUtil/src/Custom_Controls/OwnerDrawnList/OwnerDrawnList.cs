@@ -152,7 +152,8 @@ namespace FacebookUtil.Custom_Controls.OwnerDrawnList
             rect.Width -= 1;
             rect.Inflate(-1, 0);
 
-            graphics.DrawRectangle(new Pen(SystemColors.Highlight), rect);
+            using (Pen pen = new Pen(SystemColors.Highlight))
+                graphics.DrawRectangle(pen, rect);
         }
 
         /// <summary>

@@ -50,7 +50,8 @@ namespace FacebookUtil.Custom_Controls.OwnerListView
 		{
 			Graphics gOffScreen = Graphics.FromImage(OffScreen);
 
-			gOffScreen.FillRectangle(new SolidBrush(this.BackColor),ClientRectangle);
+			using (SolidBrush backBrush = new SolidBrush(this.BackColor))
+				gOffScreen.FillRectangle(backBrush, ClientRectangle);
 
 			int top = 0;
 			// Paints DrawCount rows starting at the scroll position, each one ItemHeight below the
@@ -99,6 +100,7 @@ namespace FacebookUtil.Custom_Controls.OwnerListView
 			gOffScreen.DrawString(lvi.subject, normFont, foreBrush, Column2Left, (itemTop + ItemHeight / 2));
             
 			foreBrush.Dispose();
+			imageAttribs.Dispose();
 			normFont.Dispose();
 			personPhoto.Dispose();
 		}
@@ -132,6 +134,7 @@ namespace FacebookUtil.Custom_Controls.OwnerListView
 			gOffScreen.DrawString(lvi.Message, normFont, foreBrush, Column2Left, (itemTop + ItemHeight / 2));
 
 			foreBrush.Dispose();
+			imageAttribs.Dispose();
 			normFont.Dispose();
 			personPhoto.Dispose();
 		}
