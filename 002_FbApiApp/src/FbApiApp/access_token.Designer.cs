@@ -238,13 +238,8 @@ namespace FbApiApp
             try
             {
                 System.Net.WebResponse resp = req.GetResponse();
-
-                string sr;
-
-                using (System.IO.StreamReader s = new System.IO.StreamReader(resp.GetResponseStream()))
-                {
-                    sr = s.ReadToEnd();
-                }
+                // Only the address the sign-in site lands on is needed, not the page.
+                resp.Close();
 
                 this.access_code = "&" + resp.ResponseUri.Query.Remove(0, 1);
                 return true;
