@@ -14,6 +14,13 @@ namespace Tests
 {
     public class ControlTests : DeviceTest
     {
+        /// <summary>Taps the first file row, under the current path and "..", and selects it.</summary>
+        private static void PickFirstFile(Form page)
+        {
+            Ui.TapAt(Ui.Field<SenseListControl>(page, "listControl"), 20, 125);
+            Ui.Field<MenuItem>(page, "mnuSelect").PerformClick();
+        }
+
         [Fact]
         public void FileDialogReturnsThePickedFileAndRemembersItsFolder()
         {
@@ -26,13 +33,7 @@ namespace Tests
 
             var dialog = new FacebookUtil.FileDialog { Filter = "*.exe" };
             DialogResult result = DialogResult.None;
-            Ui.Run(() => result = dialog.Execute(true), page =>
-            {
-                var list = Ui.Field<SenseListControl>(page, "listControl");
-                // Rows: the current path, "..", then the one .exe file.
-                Ui.TapAt(list, 20, 125);
-                Ui.Field<MenuItem>(page, "mnuSelect").PerformClick();
-            });
+            Ui.Run(() => result = dialog.Execute(true), PickFirstFile);
 
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(Path.Combine(folder, "tool.exe"), dialog.Filename.Replace('\\', '/'));
@@ -40,11 +41,7 @@ namespace Tests
 
             // Execute without a mode picks a file too, from every file.
             dialog = new FacebookUtil.FileDialog();
-            Ui.Run(() => result = dialog.Execute(), page =>
-            {
-                Ui.TapAt(Ui.Field<SenseListControl>(page, "listControl"), 20, 125);
-                Ui.Field<MenuItem>(page, "mnuSelect").PerformClick();
-            });
+            Ui.Run(() => result = dialog.Execute(), PickFirstFile);
             Assert.Equal(Path.Combine(folder, "notes.txt"), dialog.Filename.Replace('\\', '/'));
         }
 
@@ -77,11 +74,7 @@ namespace Tests
 
             // The same dialog, used again to pick a file, lists the files again.
             File.WriteAllText(Path.Combine(folder, "apps", "tool.exe"), "");
-            Ui.Run(() => result = dialog.Execute(true), page =>
-            {
-                Ui.TapAt(Ui.Field<SenseListControl>(page, "listControl"), 20, 125);
-                Ui.Field<MenuItem>(page, "mnuSelect").PerformClick();
-            });
+            Ui.Run(() => result = dialog.Execute(true), PickFirstFile);
             Assert.Equal(Path.Combine(folder, "apps", "tool.exe"), dialog.Filename.Replace('\\', '/'));
         }
 
