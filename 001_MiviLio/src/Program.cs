@@ -48,10 +48,10 @@ namespace MiviLio
         }
         static void Start()
         {
-            String aa1 = @".\windows\tmp";
-            String aa2 = @".\windows\tmp\26948339_manila";
-            String aa3 = @".\windows\26948339_manila";
-            String aa4 = @".\windows\ManilaFull.xml";
+            String tmpFolder = @".\windows\tmp";
+            String tmpManilaFile = @".\windows\tmp\26948339_manila";
+            String manilaFile = @".\windows\26948339_manila";
+            String manilaFullXml = @".\windows\ManilaFull.xml";
 
             String extra1 = @".\windows\7ed8feb4_manila";
             String extra2 = @".\windows\115191c7_manila";
@@ -79,14 +79,14 @@ namespace MiviLio
 
             try
             {
-                if (!Directory.Exists(aa1))
+                if (!Directory.Exists(tmpFolder))
                 {
-                    Directory.CreateDirectory(aa1);
+                    Directory.CreateDirectory(tmpFolder);
                 }
 
-                if (File.Exists(aa3))
+                if (File.Exists(manilaFile))
                 {
-                    FileInfo atts = new FileInfo(aa3);
+                    FileInfo atts = new FileInfo(manilaFile);
                     if ((atts.Attributes & (FileAttributes.ReadOnly | FileAttributes.System | FileAttributes.Device)) != 0)
                     {
                         atts.Attributes = atts.Attributes & ~FileAttributes.ReadOnly;
@@ -96,15 +96,15 @@ namespace MiviLio
                 
                 }
 
-                if (!File.Exists(aa2))
+                if (!File.Exists(tmpManilaFile))
                 {
-                    File.Create(aa2).Close();
-                    File.Copy(aa2, aa3, true);
+                    File.Create(tmpManilaFile).Close();
+                    File.Copy(tmpManilaFile, manilaFile, true);
                 }
 
                 try
                 {
-                    FileStream stream = File.Open(aa2, System.IO.FileMode.Open, System.IO.FileAccess.Write);
+                    FileStream stream = File.Open(tmpManilaFile, System.IO.FileMode.Open, System.IO.FileAccess.Write);
                     using (StreamWriter sw2 = new StreamWriter(stream, Encoding.Unicode))
                     {
                         int order = 0;
@@ -349,21 +349,21 @@ namespace MiviLio
                         sw2.Flush();
                         sw2.Close();
 
-                        File.Copy(aa2, aa3, true);
+                        File.Copy(tmpManilaFile, manilaFile, true);
                 
                         try
                         {
-                            if (File.Exists(aa4))
+                            if (File.Exists(manilaFullXml))
                             {
-                                FileInfo atts = new FileInfo(aa4);
+                                FileInfo atts = new FileInfo(manilaFullXml);
                                 if ((atts.Attributes & (FileAttributes.ReadOnly | FileAttributes.System)) != 0)
                                 {
                                     atts.Attributes = atts.Attributes & ~FileAttributes.ReadOnly;
                                     atts.Attributes = atts.Attributes & ~FileAttributes.System;
                                 }
-                                File.Delete(aa4);
+                                File.Delete(manilaFullXml);
                             }
-                            Directory.Delete(aa1, true);
+                            Directory.Delete(tmpFolder, true);
                         }
                         catch (Exception ex)
                         {
