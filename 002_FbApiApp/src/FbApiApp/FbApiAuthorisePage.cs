@@ -30,14 +30,12 @@ namespace FbApiApp
         public FbApiAuthorisePage(string authUrl, string exchUrl, string sucUrl)
         {
             InitializeComponent();
-            List<string> valid;
             List<string> validset = new List<string>();
             validset.Add("aetProprietaryaab1fd1b5e7e458184053d2ccb48e0ff"); 
             validset.Add("b2546b804e9a4841be7b696ad8590a30");
             validset.Add("ClosepageDialog"); 
             validset.Add("Browserunabletodisplaypage"); 
-            valid = validset;
-            strApi = new LangApi(valid);
+            strApi = new LangApi(validset);
             menuItem1.Text = strApi.GetString("aetProprietaryaab1fd1b5e7e458184053d2ccb48e0ff");
             menuItem4.Text = strApi.GetString("b2546b804e9a4841be7b696ad8590a30");
             this.Text = strApi.GetString("ClosepageDialog");
@@ -83,7 +81,7 @@ namespace FbApiApp
             }
         }
 
-        private void menuItem2_Click(object sender, EventArgs e)
+        private void menuItem1_Click(object sender, EventArgs e)
         {
             this.updated = false;
             webBrowser1.Dispose();
@@ -128,7 +126,7 @@ namespace FbApiApp
             // menuItem1
             // 
             this.menuItem1.Text = "Close";
-            this.menuItem1.Click += new System.EventHandler(this.menuItem2_Click);
+            this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
             // 
             // menuItem4
             // 

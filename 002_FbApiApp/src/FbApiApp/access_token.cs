@@ -26,7 +26,7 @@ namespace FbApiApp
 
         private FbApiAuthorisePage authoriseForm;
         public string token_text;
-        private access_token.AuthMethod method;
+        private AuthMethod method;
         private string permissionsSaved;
         private string permissionsString;
         private string access_code;
@@ -37,12 +37,10 @@ namespace FbApiApp
 
         public access_token()
         {
-            List<string> validContext;
             List<string> validList = new List<string>();
             validList.Add("c9b3ac17-5620-43c4-ba38-93d2ee21d017");
             validList.Add("5d8ebd2e-fa89-4bc0-9747-ad46c89895a1");
-            validContext = validList;
-            strApi = new LangApi(validContext);
+            strApi = new LangApi(validList);
             if (!ReadFromRegistry())
             {
                 MessageBox.Show(strApi.GetString("c9b3ac17-5620-43c4-ba38-93d2ee21d017"));
@@ -53,12 +51,10 @@ namespace FbApiApp
 
         public access_token(string permissions)
         {
-            List<string> validContext;
             List<string> validList = new List<string>();
             validList.Add("c9b3ac17-5620-43c4-ba38-93d2ee21d017");
             validList.Add("5d8ebd2e-fa89-4bc0-9747-ad46c89895a1");
-            validContext = validList;
-            strApi = new LangApi(validContext);
+            strApi = new LangApi(validList);
             access_code = string.Empty;
             permissionsString = permissions;
             method = AuthMethod.internalAuth;
@@ -68,12 +64,10 @@ namespace FbApiApp
 
         public access_token(string permissions, string page_type)
         {
-            List<string> validContext;
             List<string> validList = new List<string>();
             validList.Add("c9b3ac17-5620-43c4-ba38-93d2ee21d017");
             validList.Add("5d8ebd2e-fa89-4bc0-9747-ad46c89895a1");
-            validContext = validList;
-            strApi = new LangApi(validContext);
+            strApi = new LangApi(validList);
             this.page_type = page_type;
             permissionsString = permissions;
             method = AuthMethod.internalAuth;
@@ -81,14 +75,12 @@ namespace FbApiApp
             GetToken();
         }
 
-        public access_token(string permissions, string page_type, string accesscode, access_token.AuthMethod method)
+        public access_token(string permissions, string page_type, string accesscode, AuthMethod method)
         {
-            List<string> validContext;
             List<string> validList = new List<string>();
             validList.Add("c9b3ac17-5620-43c4-ba38-93d2ee21d017");
             validList.Add("5d8ebd2e-fa89-4bc0-9747-ad46c89895a1");
-            validContext = validList;
-            strApi = new LangApi(validContext);
+            strApi = new LangApi(validList);
             this.page_type = page_type;
             permissionsString = permissions;
             this.method = method;
