@@ -195,8 +195,8 @@ namespace Facebook.ApiLang
         {
             string tmp_string = read_languagekey();
 
-            string tmp_algo = langfilename_to_locale(tmp_string);
-            return tmp_algo.ToLower();
+            string tmp_locale = langfilename_to_locale(tmp_string);
+            return tmp_locale.ToLower();
         }
 
         /// <summary>
@@ -214,8 +214,8 @@ namespace Facebook.ApiLang
         /// <param name="locale">Requested locale, in locale format, ie en-us</param>
         public static void SetLocale(string locale)
         {
-            string tmp_algo = langlocale_to_filename(locale);
-            write_languagekey(tmp_algo);
+            string tmp_filename = langlocale_to_filename(locale);
+            write_languagekey(tmp_filename);
         }
 
         /// <summary>
@@ -263,8 +263,8 @@ namespace Facebook.ApiLang
         {
             // Determine assembly path
             string tmp_assemblypath;
-            Assembly tmp_algo = Assembly.GetExecutingAssembly();
-            tmp_assemblypath = tmp_algo.ManifestModule.FullyQualifiedName.Replace(tmp_algo.ManifestModule.Name, "");
+            Assembly tmp_assembly = Assembly.GetExecutingAssembly();
+            tmp_assemblypath = tmp_assembly.ManifestModule.FullyQualifiedName.Replace(tmp_assembly.ManifestModule.Name, "");
 
             try
             {
