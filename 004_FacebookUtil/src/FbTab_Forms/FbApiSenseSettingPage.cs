@@ -858,7 +858,7 @@ namespace FacebookUtil.FbTab_Forms
 				// language.
 				if (comboItems <= 0) {
 					itemStr = LangApi.lang_desc[setIndex] + " (" + str + ")";
-					comboLanguage.Items.Add(new SensePanelComboItem.Item(itemStr, (object)0));
+					comboLanguage.Items.Add(new SensePanelComboItem.Item(itemStr, 0));
 				}
 
 				if (setLocale.Equals(str, System.StringComparison.CurrentCultureIgnoreCase)) {
@@ -913,22 +913,21 @@ namespace FacebookUtil.FbTab_Forms
 
 		private void populateAppLaunchSettings()
 		{
-			bool readFail = false;
+			bool listRead = false;
 
 			RegistryKey regkeySet = fetchKey(keylocation.CURRENTUSER, CSTR_RegistryKey_CUFacebook, false);
 			if (regkeySet != null) {
 				launchListApp = new List<LaunchType>();
 
-				// readFail holds true when the list was read; it is false only when the key could
-				// not be opened.
-				readFail = readLaunchSettings(regkeySet, CSTR_LaunchApp, launchListApp);
+				// listRead is false only when the key could not be opened.
+				listRead = readLaunchSettings(regkeySet, CSTR_LaunchApp, launchListApp);
 
 				// Setting the selection in populateLaunchDropdown raises
 				// comboSelApp_SelectedIndexChanged, which reads launchListApp and
 				// checkAdvSettings. That is why launchListApp is assigned first and
 				// populateAdvanced runs before this.
 				int launchSelectedKeyApp = (int)regkeySet.GetValue(CSTR_TabPrefix + CSTR_LaunchApp + "Sel", 0);
-				if (readFail) {
+				if (listRead) {
 					populateLaunchDropdown(launchListApp, comboSelApp, launchSelectedKeyApp);
 				}
 				regkeySet.Close();
@@ -937,16 +936,16 @@ namespace FacebookUtil.FbTab_Forms
 
 		private void populateWebLaunchSettings()
 		{
-			bool readFail = false;
+			bool listRead = false;
 
 			RegistryKey regkeySet = fetchKey(keylocation.CURRENTUSER, CSTR_RegistryKey_CUFacebook, false);
 			if (regkeySet != null) {
 				launchListWeb = new List<LaunchType>();
 
-				readFail = readLaunchSettings(regkeySet, CSTR_LaunchWeb, launchListWeb);
+				listRead = readLaunchSettings(regkeySet, CSTR_LaunchWeb, launchListWeb);
 
 				int launchSelectedKeyWeb = (int)regkeySet.GetValue(CSTR_TabPrefix + CSTR_LaunchWeb + "Sel", 0);
-				if (readFail) {
+				if (listRead) {
 					populateLaunchDropdown(launchListWeb, comboSelWeb, launchSelectedKeyWeb);
 				}
 				regkeySet.Close();
@@ -1026,8 +1025,8 @@ namespace FacebookUtil.FbTab_Forms
 
 		private void populateFacebookApi()
 		{
-			comboAuthMethod.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_AUTH_METHOD_INTERNAL"), (object)FbApiApp.access_token.AuthMethod.internalAuth));
-			comboAuthMethod.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_AUTH_METHOD_CODE"), (object)FbApiApp.access_token.AuthMethod.codeAuth));
+			comboAuthMethod.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_AUTH_METHOD_INTERNAL"), FbApiApp.access_token.AuthMethod.internalAuth));
+			comboAuthMethod.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_AUTH_METHOD_CODE"), FbApiApp.access_token.AuthMethod.codeAuth));
 
 			comboAuthMethod.SelectedIndex = 0;
 			updateAuthMethod();
@@ -1046,12 +1045,12 @@ namespace FacebookUtil.FbTab_Forms
 			checkFbPOffline.Status = ItemStatus.On;
 			checkFbPReadStream.Status = ItemStatus.On;
 
-			comboDisplayType.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_PAGE_TYPE_NORMAL"), (object)0));
-			comboDisplayType.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_PAGE_TYPE_POPUP"), (object)1));
-			comboDisplayType.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_PAGE_TYPE_WAP"), (object)2));
-			comboDisplayType.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_PAGE_TYPE_TOUCH"), (object)3));
+			comboDisplayType.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_PAGE_TYPE_NORMAL"), 0));
+			comboDisplayType.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_PAGE_TYPE_POPUP"), 1));
+			comboDisplayType.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_PAGE_TYPE_WAP"), 2));
+			comboDisplayType.Items.Add(new SensePanelComboItem.Item(Locale.GetString("IDS_PAGE_TYPE_TOUCH"), 3));
 			// Touch is the default display type.
-			comboDisplayType.SelectedValue = (object)3;
+			comboDisplayType.SelectedValue = 3;
 		}
 
 		private void buttonAuth_UpdateItem()
@@ -1146,7 +1145,7 @@ namespace FacebookUtil.FbTab_Forms
 
 		#region Registry Save
 
-		private void AppExit_Click(object sender, System.ComponentModel.CancelEventArgs e)
+		private void FbApiSenseSettingPage_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			if (settingsChanged) {
 				if (SenseMessageBox.Show(Locale.GetString("IDS_DIALOG_SETTINGS_DISCARD"), Locale.GetString("IDS_DIALOG_SETTINGS"), SenseMessageBoxButtons.YesNo) == DialogResult.No) {
@@ -1171,8 +1170,8 @@ namespace FacebookUtil.FbTab_Forms
 			if (pageDepth == 0) {
 				if (settingsChanged) {
 					if (SenseMessageBox.Show(Locale.GetString("IDS_DIALOG_SETTINGS_DISCARD"), Locale.GetString("IDS_DIALOG_SETTINGS"), SenseMessageBoxButtons.YesNo) == DialogResult.Yes) {
-						// Cleared before Close so that the Closing handler, AppExit_Click, does
-						// not ask the same question a second time.
+						// Cleared before Close so that the Closing handler does not ask the same
+						// question a second time.
 						settingsChanged = false;
 						Close();
 					}
@@ -1411,7 +1410,7 @@ namespace FacebookUtil.FbTab_Forms
 					// comboSelApp_UpdateItem relies on.
 					memNewItem = comboSel.Items.Count;
 					launchList.Add(saveLaunchItem(itemType));
-					comboSel.Items.Insert(memNewItem, new SensePanelComboItem.Item(launchList[memNewItem].name, (object)memNewItem));
+					comboSel.Items.Insert(memNewItem, new SensePanelComboItem.Item(launchList[memNewItem].name, memNewItem));
 					comboSel.SelectedIndex = comboSel.Items.Count - 1;
 				} else {
 					// Edit replaces the entry at the current selection in both the list and the
@@ -1420,7 +1419,7 @@ namespace FacebookUtil.FbTab_Forms
 					launchList.RemoveAt(memNewItem);
 					launchList.Insert(memNewItem, saveLaunchItem(itemType));
 					comboSel.Items.RemoveAt(memNewItem);
-					comboSel.Items.Insert(memNewItem, new SensePanelComboItem.Item(launchList[memNewItem].name, (object)memNewItem));
+					comboSel.Items.Insert(memNewItem, new SensePanelComboItem.Item(launchList[memNewItem].name, memNewItem));
 					comboSel.SelectedIndex = memNewItem;
 				}
 			}
@@ -1580,13 +1579,13 @@ namespace FacebookUtil.FbTab_Forms
 			// The cast relies on the combo positions matching the numeric values of AuthMethod.
 			// Items are added as internalAuth then codeAuth in populateFacebookApi, and
 			// buttonAuth_Click uses the same cast.
-			FbApiApp.access_token.AuthMethod itemIndex = (FbApiApp.access_token.AuthMethod)comboAuthMethod.SelectedIndex;
-			if (itemIndex == FbApiApp.access_token.AuthMethod.preAuth) {
+			FbApiApp.access_token.AuthMethod authMethod = (FbApiApp.access_token.AuthMethod)comboAuthMethod.SelectedIndex;
+			if (authMethod == FbApiApp.access_token.AuthMethod.preAuth) {
 				// Show Browser Auth
 				buttonPasteAccessCode.Visible = false;
 				textAuthAccessCode.Visible = false;
 				buttonAuthBrowser.Visible = true;
-			} else if (itemIndex == FbApiApp.access_token.AuthMethod.codeAuth) {
+			} else if (authMethod == FbApiApp.access_token.AuthMethod.codeAuth) {
 				// Show Paste Code
 				buttonPasteAccessCode.Visible = true;
 				textAuthAccessCode.Visible = true;
@@ -1934,15 +1933,15 @@ namespace FacebookUtil.FbTab_Forms
 		/// </summary>
 		private string readRegistryString(keylocation location, string regkeyname, string regvaluename)
 		{
-			string rrs = "";
+			string result = "";
 			RegistryKey regkey = fetchKey(location, regkeyname, false);
 
 			if (regkey != null) {
-				rrs = regkey.GetValue(regvaluename, "").ToString();
+				result = regkey.GetValue(regvaluename, "").ToString();
 				regkey.Close();
 				regkey = null;
 			}
-			return rrs;
+			return result;
 		}
 
 		/// <summary>
@@ -1951,19 +1950,19 @@ namespace FacebookUtil.FbTab_Forms
 		/// </summary>
 		private int readRegistryValue(keylocation location, string regkeyname, string regvaluename)
 		{
-			int rrs = 0;
+			int result = 0;
 			RegistryKey regkey = fetchKey(location, regkeyname, false);
 
 			if (regkey != null) {
 				try {
-					rrs = (int)regkey.GetValue(regvaluename, 0);
+					result = (int)regkey.GetValue(regvaluename, 0);
 				} catch {
-					rrs = 0;
+					result = 0;
 				}
 				regkey.Close();
 				regkey = null;
 			}
-			return rrs;
+			return result;
 		}
 
 
@@ -2419,7 +2418,7 @@ namespace FacebookUtil.FbTab_Forms
 			this.Name = "FbApiSenseSettingPage";
 			this.Text = "Settings";
 			this.Load += new System.EventHandler(this.FbApiSenseSettingPage_Load);
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.AppExit_Click);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.FbApiSenseSettingPage_Closing);
 			this.ResumeLayout(false);
 
 		}
