@@ -99,11 +99,11 @@ namespace FacebookUtil
                 fileName = fileName.Replace('&', '_');
                 String directory;
                 String FileOutput = this.textRequestUrl.Text + "\r\n\r\n" + this.textResults.Text;
-                Assembly SampleAssembly = Assembly.GetExecutingAssembly();
-                directory = SampleAssembly.ManifestModule.FullyQualifiedName;
+                Assembly executingAssembly = Assembly.GetExecutingAssembly();
+                directory = executingAssembly.ManifestModule.FullyQualifiedName;
                 // This leaves the folder of the running executable, its full path minus the module
                 // name. A file of the same name there is overwritten.
-                directory = directory.Replace(SampleAssembly.ManifestModule.Name, "");
+                directory = directory.Replace(executingAssembly.ManifestModule.Name, "");
                 StreamWriter myFile = new StreamWriter(directory + fileName);
                 myFile.WriteLine(FileOutput);
                 myFile.Close();

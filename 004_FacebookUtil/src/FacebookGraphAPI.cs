@@ -323,9 +323,9 @@ namespace FacebookUtil
 
         void convertJsonResponseFeed(String responseString)
         {
-            FbApi.FbStatusUpdateList myFriends = JsonConvert.DeserializeObject<FbApi.FbStatusUpdateList>(responseString);
-            this.textResults.Text = "You have " + myFriends.data.Count + " Status Updates!\r\n\r\n";
-            foreach (FbApi.FbStatusUpdate status in myFriends.data)
+            FbApi.FbStatusUpdateList myFeed = JsonConvert.DeserializeObject<FbApi.FbStatusUpdateList>(responseString);
+            this.textResults.Text = "You have " + myFeed.data.Count + " Status Updates!\r\n\r\n";
+            foreach (FbApi.FbStatusUpdate status in myFeed.data)
             {
                 this.textResults.Text += (status.message + "\r\n\r\n");
             }
@@ -398,7 +398,6 @@ namespace FacebookUtil
         {
             if (friendList != null)
             {
-                friendComboBox.Items.Clear();
                 friendComboBox.Items.Clear();
                 foreach (FbApi.FbFriend singleFriend in friendList)
                 {

@@ -500,16 +500,12 @@ namespace FacebookUtil
 
 		public string makeApiRequest(string valueId, string requestType)
 		{
-			string response = "";
-			response = ApiRequest(valueId, requestType);
-			return response;
+			return ApiRequest(valueId, requestType);
 		}
 
 		public string makeApiRequest(string valueId, string requestType, bool withQuery)
 		{
-			string response = "";
-			response = ApiRequest(valueId, requestType, withQuery);
-			return response;
+			return ApiRequest(valueId, requestType, withQuery);
 		}
 
 		internal void SetStatusKeys(string status)

@@ -44,8 +44,7 @@ namespace FacebookUtil
         {
             InitializeComponent();
 
-            List<String> idsList;
-            idsList = new List<String>();
+            List<String> idsList = new List<String>();
             idsList.Add("IDS_CANCEL");
             idsList.Add("IDS_SELECT");
             idsList.Add("IDS_CURRENT_PATH");
@@ -105,12 +104,12 @@ namespace FacebookUtil
         /// <summary>
         /// utility class for sorting names of files
         /// </summary>
-        public class FilesDescendingComparer : IComparer
+        public class FileNameComparer : IComparer
         {
             #region IComparer Members
 
             /// <summary>
-            /// Orders by Name ascending, whatever the class name says. Both arguments must be
+            /// Orders by Name ascending. Both arguments must be
             /// FileInfo, or the cast yields null and reading Name throws.
             /// </summary>
             public int Compare(object x, object y)
@@ -215,7 +214,7 @@ namespace FacebookUtil
             // An empty pattern (folder mode) lists no files.
             FileInfo[] files = SearchPattern == "" ? new FileInfo[0] : di.GetFiles(SearchPattern);
             // Sort the files by name
-            System.Array.Sort(files, new FilesDescendingComparer());
+            System.Array.Sort(files, new FileNameComparer());
 
             foreach (System.IO.FileInfo fi in files)
             {
@@ -254,7 +253,6 @@ namespace FacebookUtil
         {
             Cursor saveCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
-            SensePanelItem oldPanel;
             // BeginUpdate/EndUpdate bracket the rebuild so the list repaints once. The path panel
             // is always the first row.
             listControl.BeginUpdate();
@@ -287,15 +285,15 @@ namespace FacebookUtil
 
             foreach (string folder in folders)
             {
-                oldPanel = new SensePanelItem();
+                SensePanelItem folderPanel = new SensePanelItem();
                 // GetDirectories returns full paths. The row shows only the last segment and keeps
                 // the full path in Tag.
-                oldPanel.PrimaryText = folder.Substring(folder.LastIndexOf("\\") + 1);
-                oldPanel.ShowSeparator = false;
-                oldPanel.Tag = folder;
-                oldPanel.Thumbnail = Resources.folder;
-                oldPanel.OnClick += new SensePanelItem.ClickEventHandler(folderPanel_OnClick);
-                listControl.AddItem(oldPanel);
+                folderPanel.PrimaryText = folder.Substring(folder.LastIndexOf("\\") + 1);
+                folderPanel.ShowSeparator = false;
+                folderPanel.Tag = folder;
+                folderPanel.Thumbnail = Resources.folder;
+                folderPanel.OnClick += new SensePanelItem.ClickEventHandler(folderPanel_OnClick);
+                listControl.AddItem(folderPanel);
             }
 
             AddFiles(mFilter);

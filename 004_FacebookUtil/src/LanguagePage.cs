@@ -27,12 +27,12 @@ namespace FacebookUtil
 
             // Items read "file label"; only the part before the first space is the file name under
             // \windows\, e.g. "35452D58_manila en-gb" opens \windows\35452D58_manila.
-            string[] ss = langName.Split(' ');
+            string[] parts = langName.Split(' ');
             // Any failure, such as a missing file or bad XML, is swallowed and leaves whatever
             // lines were already written.
             try
             {
-                StreamReader sr = new StreamReader(@"\windows\" + ss[0]);
+                StreamReader sr = new StreamReader(@"\windows\" + parts[0]);
 
 
                 List<string> id = new List<string>();

@@ -124,8 +124,7 @@ namespace BriteLin
             
             using (Font font1 = new Font("Helvetica Neue OTS", 9, _primaryTextFontStyle))
             {
-                string text = _primaryText;
-                g.MeasureString(text, font1);
+                g.MeasureString(_primaryText, font1);
 
                 // Offsets depend on resolution: VGA uses 10 px left and top, QVGA 5 px left and 4
                 // px top. The width is the full screen width, not the row's.
@@ -144,15 +143,14 @@ namespace BriteLin
                         // NoWrap keeps the primary text on one line; the secondary format has no
                         // such flag and may wrap.
                         stringFormat1.FormatFlags = StringFormatFlags.NoWrap;
-                        g.DrawString(text, font1, brush1, primaryTextRect, stringFormat1);
+                        g.DrawString(_primaryText, font1, brush1, primaryTextRect, stringFormat1);
                     }
                 }
             }
 
             using (Font font2 = new Font("Helvetica Neue OTS", 7, _secondaryTextFontStyle))
             {
-                string text2 = _secondaryText;
-                g.MeasureString(text2, font2);
+                g.MeasureString(_secondaryText, font2);
 
                 // The secondary line starts 30 px below the primary on VGA (40 vs 10) and 16 px
                 // below on QVGA (20 vs 4).
@@ -167,7 +165,7 @@ namespace BriteLin
                     using (StringFormat stringFormat2 = new StringFormat())
                     {
                         stringFormat2.Alignment = StringAlignment.Near;
-                        g.DrawString(text2, font2, brush2, secondaryTextRect, stringFormat2);
+                        g.DrawString(_secondaryText, font2, brush2, secondaryTextRect, stringFormat2);
                     }
                 }
             }

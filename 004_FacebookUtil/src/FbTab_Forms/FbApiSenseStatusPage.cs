@@ -16,7 +16,7 @@ namespace FacebookUtil.FbTab_Forms
 {
     public partial class FbApiSenseStatusPage : System.Windows.Forms.Form
     {
-        private Facebook.ApiLang.LangApi Locale;
+        private LangApi Locale;
 
         private int _sipOffset = 0;
         private int _sipSaved = 0;
@@ -29,8 +29,7 @@ namespace FacebookUtil.FbTab_Forms
 
         private void InitializeControls()
         {
-            List<String> idsList;
-            idsList = new List<String>();
+            List<String> idsList = new List<String>();
             idsList.Add("IDS_BACK");
             idsList.Add("IDS_FACEBOOKTITLE");
             idsList.Add("IDS_FACEBOOK_UPDATE_STATUS");
@@ -134,13 +133,13 @@ namespace FacebookUtil.FbTab_Forms
             {
                 SenseListControl.ISenseListItem editItem = textStatus;
 
-                Rectangle rect = ((SenseListControl.ISenseListItem)editItem).ClientRectangle;
+                Rectangle rect = editItem.ClientRectangle;
 
                 // ClientRectangle is relative to the list, so it is shifted by the list's top
                 // before comparing with VisibleDesktop.
                 rect.Offset(0, senseList.Bounds.Top);
 
-                if ((((SenseListControl.ISenseListItem)editItem) is SensePanelTextboxItem))
+                if (editItem is SensePanelTextboxItem)
                 {
                     if (rect.Bottom > sip.VisibleDesktop.Height)
                     {

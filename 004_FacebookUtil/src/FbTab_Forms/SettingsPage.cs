@@ -217,7 +217,7 @@ namespace FacebookUtil.FbTab_Forms
             }
             else 
             {
-                numMsFbTidyCache.Value = (int)MsFbCacheTidyCycle;
+                numMsFbTidyCache.Value = MsFbCacheTidyCycle;
             }
 
 
@@ -383,12 +383,12 @@ namespace FacebookUtil.FbTab_Forms
             LaunchType launchItem = new LaunchType();
             string keyValue;
 
-            int failCountAB;
+            int failCount;
 
             // Stops after three missing slots in total, whether or not they are consecutive.
             // Example: entries at 0, 1, 3 and 5 stop at 6 after misses at 2, 4 and 6. Entries at
             // 0, 2, 4 and 6 stop at 5, so slot 6 is never read.
-            for (launchRegIndex = 0, failCountAB = 3; failCountAB > 0; launchRegIndex++)
+            for (launchRegIndex = 0, failCount = 3; failCount > 0; launchRegIndex++)
             {
                 keyValue = CSTR_TabPrefix + keyName + launchRegIndex.ToString();
                 if (regkey.GetValue(keyValue) != null)
@@ -421,7 +421,7 @@ namespace FacebookUtil.FbTab_Forms
                 }
                 else
                 {
-                    failCountAB--;
+                    failCount--;
                 }
             }
 

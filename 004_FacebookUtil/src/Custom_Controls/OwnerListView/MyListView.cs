@@ -93,7 +93,7 @@ namespace FacebookUtil.Custom_Controls.OwnerListView
 
 			Rectangle destRect = new Rectangle(Column1Left, itemTop + 3, PhotoWidth, PhotoHeight);
 
-			gOffScreen.DrawImage(personPhoto, destRect, 0, 0, personPhoto.Width, personPhoto.Height, GraphicsUnit.Pixel, (System.Drawing.Imaging.ImageAttributes)imageAttribs);
+			gOffScreen.DrawImage(personPhoto, destRect, 0, 0, personPhoto.Width, personPhoto.Height, GraphicsUnit.Pixel, imageAttribs);
 
 			SolidBrush foreBrush = new SolidBrush(fore);
 			gOffScreen.DrawString(lvi.sender, normFont, foreBrush, Column2Left, itemTop);
@@ -126,7 +126,7 @@ namespace FacebookUtil.Custom_Controls.OwnerListView
 			// beside it.
 			Rectangle destRect = new Rectangle(Column1Left, itemTop + 3, PhotoWidth, PhotoHeight);
 
-			gOffScreen.DrawImage(personPhoto, destRect, 0, 0, personPhoto.Width, personPhoto.Height, GraphicsUnit.Pixel, (System.Drawing.Imaging.ImageAttributes)imageAttribs);
+			gOffScreen.DrawImage(personPhoto, destRect, 0, 0, personPhoto.Width, personPhoto.Height, GraphicsUnit.Pixel, imageAttribs);
 
 			// The name goes on the first half of the row and the message on the second.
 			SolidBrush foreBrush = new SolidBrush(fore);
